@@ -1,0 +1,32 @@
+using UnityEngine;
+
+/// <summary>
+/// Plain data holder for a spell; Name and Nombre, Description and Descripcion, hold the same text
+/// in English and Spanish.
+/// </summary>
+public class Spell
+{
+    public int Id { get; set; }
+    public string Name { get; set; }
+    public string Nombre { get; set; }
+    public string Description { get; set; }
+    public string Descripcion { get; set; }
+    public int Level { get; set; }
+    public int RangeType { get; set; }
+    public int RangeIndicators { get; set; }
+    public int Accuracy { get; set; }
+    public int Critical { get; set; }
+    public int Boosting { get; set; }
+    public int Debuff { get; set; }
+    public int Damage { get; set; }
+    /// <summary>
+    /// State is kept as a string, unlike the other spell fields, which are ints.
+    /// </summary>
+    public string State { get; set; }
+    public int turnsState { get; set; }
+    public int StateDmg { get; set; }
+    public int StateAcc { get; set; }
+    public int Healing { get; set; }
+
+    public Spell() { }
+}
