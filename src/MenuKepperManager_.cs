@@ -7,51 +7,6 @@ using UnityEngine.UI;
 
 public partial class MenuKepperManager : MonoBehaviour
 {
-    public GameObject[] infoRewards;
-
-    /// <summary>
-    /// Cost of one level-up, read by tier and by ten-level band. Tier t reads indices 4(t-1)
-    /// through 4(t-1)+4, one entry per band, so neighbouring tiers share one entry. Tier 1 reads
-    /// 0..4 (237 to 317) and tier 2 reads 4..8 (317 to 397), so a tier 1 member pays for levels
-    /// 40-49 exactly what a tier 2 member pays for levels 1-9. Editing an entry at index 4, 8, 12
-    /// or 16 changes two tiers at once.
-    /// </summary>
-    private int[] experienceRequiredforLvlUp =
-     {
-        237,
-        257,
-        277,
-        297,
-        317,
-        337,
-        357,
-        377,
-        397,
-        427,
-        457,
-        487,
-        527,
-        567,
-        617,
-        677,
-        737,
-        797,
-        857,
-        927,
-        997,
-        1097,
-        1197,
-        1297,
-        1397,
-        1467,
-        1537,
-        1687,
-        1837,
-        1987,
-        2137,
-        2287,
-
-    };
 
     /// <summary>
     /// Spends the stored experience of the roster member whose Id equals ally on as many level-ups

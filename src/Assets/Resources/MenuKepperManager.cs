@@ -4,8 +4,6 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 
-namespace Assets.Resources
-{
     public partial class MenuKepperManager : MonoBehaviour
     {
 
@@ -7123,4 +7121,3 @@ namespace Assets.Resources
 
         }
     }
-}
