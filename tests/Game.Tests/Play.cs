@@ -42,6 +42,18 @@ public abstract class Play : IDisposable
         Assert.Equal("Lobby", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
     }
 
+    /// <summary>From the Lobby to the Map: a new player's ally (id 1) into party slot 0, the level
+    /// through its mode button (Normal, Hard or Nightmare) and any shop taps (e.g.
+    /// "MenuBuyItemsManager.Items 1"), Ready, then Random seeded before the level places its events.</summary>
+    protected void ToMap(int level, int seed = 1, string mode = "Normal", params string[] shop)
+    {
+        Do("MenuAlliesManager.ButtonSelecSlot 0", "MenuAlliesManager.ButtonOpenInfo 0", "MenuAlliesManager.ButtonEquip",
+            "ButtonsManager.OpenMenu 5", "SelecMapManager.Button" + mode + "Mode " + level);
+        Do(shop);
+        Do("SelecMapManager.Ready", "seed " + seed, "wait 0.1");
+        Assert.Equal("Map", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+    }
+
     /// <summary>Runs the commands; returns what they printed.</summary>
     protected string Do(params string[] lines)
     {
