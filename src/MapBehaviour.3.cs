@@ -330,9 +330,9 @@ public partial class MapBehaviour : MonoBehaviour
                 break;
 
             case 9:
-                // The payment needs strictly more than 200 gold. With exactly 200 nothing happens:
-                // no text, no listener and no button change, so the event panel stays as it was.
-                if (TurnBehaviour.obtainedGold > 200)
+                // The payment needs 200 gold or more. With less nothing happens: no text, no
+                // listener and no button change, so the event panel stays as it was.
+                if (TurnBehaviour.obtainedGold >= 200)
                 {
                     for (int i = 0; i < InitManager.allies.Length; ++i)
                     {
@@ -375,7 +375,7 @@ public partial class MapBehaviour : MonoBehaviour
                     eventButtons[1].SetActive(false);
                     eventOptionsBtnFunction[2].onClick.AddListener(() => { CloseMenus(1); });
                     // Gold is deducted only after the party is healed and the text is set. Because
-                    // of the > 200 check above, the balance stays at 1 or more.
+                    // of the >= 200 check above, the balance stays at 0 or more.
                     TurnBehaviour.obtainedGold -= 200;
                 }
                 break;

@@ -316,9 +316,8 @@ public partial class MapBehaviour : MonoBehaviour
                                     // Range(1, 6) gives 1..5 raw damage on this difficulty.
                                     InitManager.allies[i].Hp -= +UnityEngine.Random.Range(1, 6) * DataBase.lessDmgTrap / 100;
 
-                                    // A trap never leaves HP negative. A result below 0 is set to
-                                    // 1, and a result of exactly 0 stays 0.
-                                    if (InitManager.allies[i].Hp < 0)
+                                    // A trap never kills. A result below 1 is set to 1.
+                                    if (InitManager.allies[i].Hp < 1)
                                     {
                                         InitManager.allies[i].Hp = 1;
                                     }
@@ -327,7 +326,7 @@ public partial class MapBehaviour : MonoBehaviour
                                 {
                                     InitManager.allies[i].Hp -= UnityEngine.Random.Range(1, 6);
 
-                                    if (InitManager.allies[i].Hp < 0)
+                                    if (InitManager.allies[i].Hp < 1)
                                     {
                                         InitManager.allies[i].Hp = 1;
                                     }
@@ -817,7 +816,7 @@ public partial class MapBehaviour : MonoBehaviour
                                     // example, 7 with lessDmgTrap 50 gives 3.
                                     InitManager.allies[i].Hp -= UnityEngine.Random.Range(3, 8) * DataBase.lessDmgTrap / 100;
 
-                                    if (InitManager.allies[i].Hp < 0)
+                                    if (InitManager.allies[i].Hp < 1)
                                     {
                                         InitManager.allies[i].Hp = 1;
                                     }
@@ -826,7 +825,7 @@ public partial class MapBehaviour : MonoBehaviour
                                 {
                                     InitManager.allies[i].Hp -= UnityEngine.Random.Range(3, 8);
 
-                                    if (InitManager.allies[i].Hp < 0)
+                                    if (InitManager.allies[i].Hp < 1)
                                     {
                                         InitManager.allies[i].Hp = 1;
                                     }
@@ -1280,7 +1279,7 @@ public partial class MapBehaviour : MonoBehaviour
                                     // lessDmgTrap 30 gives 3.
                                     InitManager.allies[i].Hp -= +UnityEngine.Random.Range(5, 11) * DataBase.lessDmgTrap / 100;
 
-                                    if (InitManager.allies[i].Hp < 0)
+                                    if (InitManager.allies[i].Hp < 1)
                                     {
                                         InitManager.allies[i].Hp = 1;
                                     }
@@ -1289,7 +1288,7 @@ public partial class MapBehaviour : MonoBehaviour
                                 {
                                     InitManager.allies[i].Hp -= UnityEngine.Random.Range(5, 11);
 
-                                    if (InitManager.allies[i].Hp < 0)
+                                    if (InitManager.allies[i].Hp < 1)
                                     {
                                         InitManager.allies[i].Hp = 1;
                                     }

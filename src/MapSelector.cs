@@ -93,6 +93,10 @@ public class MapSelector : MonoBehaviour
         DataBase.experience = 0;
         MapBehaviour.bossBattle = false;
 
+        // Uses is cleared on the shared roster Items before the slots are dropped, so the same
+        // item bought for the next run does not start with the old uses.
+        foreach(Item item in InitManager.items.Where(p => p != null))
+            item.Uses = 0;
         InitManager.items[0] = null;
         InitManager.items[1] = null;
         InitManager.items[2] = null;
@@ -183,8 +187,8 @@ public class MapSelector : MonoBehaviour
             }
         }
 
-        //Total items tipo Ascend = 20.
-        for(int i = 0; i < 20; i++)
+        //Total items tipo Ascend = 21.
+        for(int i = 0; i < DataBase.ascendItems.Length; i++)
         {
             if(DataBase.ascendItems[i] > 0)
             {
