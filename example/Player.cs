@@ -76,7 +76,7 @@ public static class Player
     {
         var (owner, field) = Field(path);
         var type = Type.GetType(path.Split('.')[0] + ", Game");
-        if (type == null || typeof(MonoBehaviour).IsAssignableFrom(type) && owner == null) { output.WriteLine("no active " + path); return; }
+        if (type == null || typeof(MonoBehaviour).IsAssignableFrom(type) && owner == null && field == null && type != typeof(DataBase)) { output.WriteLine("no active " + path); return; }
         if (field != null) { output.WriteLine(path + " = " + Describe(field.GetValue(owner))); return; }
         var flags = BindingFlags.Public | BindingFlags.NonPublic | (owner == null ? BindingFlags.Static : BindingFlags.Static | BindingFlags.Instance);
         foreach (var f in type.GetFields(flags).Where(f => !f.Name.Contains("<")))

@@ -63,6 +63,7 @@ public static class Scenes
         ["lvlLocked"] = 21, ["spriteLevelStars"] = 8, ["Maps"] = 11, ["eventOptions"] = 3, ["eventOptionsBtnFunction"] = 3,
         ["eventButtonsTransparente"] = 3, ["enemyAnimations"] = 12,
         ["MenuBuyItemsManager.textInfoSpells"] = 6, ["MenuBuyItemsManager.textPrices"] = 6,
+        ["InvocationManager.orbSprites"] = 21,
     };
 
     static readonly string[] debuffNames = { "blank", "status_poison", "status_bleed", "status_stun", "status_atkdown", "status_atkup", "status_defdown", "status_defup", "status_guard" };
