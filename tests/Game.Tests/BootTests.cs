@@ -35,4 +35,14 @@ public class BootTests : Play
         Do("ButtonsManager.OpenMenu 3");
         Assert.False(menus[3].activeSelf);
     }
+
+    [Fact]
+    public void WithoutTheServerTheBarStopsAtAQuarter()
+    {
+        server.Dispose();
+        Scenes.NewRun(1);
+        Engine.Run(8f, Player.frame);
+        Assert.Equal("25%", Find<InicioManager>().loading.text);
+        Assert.Equal("Boot", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+    }
 }
