@@ -493,10 +493,10 @@ public class InvocationManager : MonoBehaviour {
             infoBanner2.SetActive(true);
             for (int i = 0; i < DataBase.allySlotId.Length; i++)
             {
-                // Banner 1 cannot yield 13..16, but this test also skips 9..12 although banner 1
-                // can draw them, while lighting 1..8 and 17..33; imgBanner2 is indexed by id, so
-                // it needs an entry for every id stored in a slot that passes the test.
-                if ( DataBase.allySlotId[i] < 9 || DataBase.allySlotId[i] > 16 )
+                // Banner 1 cannot yield 13..16, so only those are skipped, lighting 1..12 and
+                // 17..33; imgBanner2 is indexed by id, so it needs an entry for every id stored in
+                // a slot that passes the test.
+                if ( DataBase.allySlotId[i] < 13 || DataBase.allySlotId[i] > 16 )
                 {
                     if( DataBase.allySlotId[i] != 0)
                     {

@@ -104,6 +104,7 @@ public class MenuAlliesManager : MonoBehaviour
 
         for (int i = 0; i < 4; i++)
         {
+            slotsAlliesObj[i].SetActive(InitManager.allies[i] != null);
             if (InitManager.allies[i] != null)
             {
                 animSlots[i].runtimeAnimatorController = animAllies[InitManager.allies[i].Id];
@@ -647,6 +648,7 @@ public class MenuAlliesManager : MonoBehaviour
                 if (InitManager.allies[i].Id == this.allySelected)
                 {
                     InitManager.allies[i] = null;
+                    DataBase.alliesEquiped[i] = 0;
                     this.slotsAlliesObj[i].SetActive(false);
                     this.animSlots[i].runtimeAnimatorController = animAllies[0];
 

@@ -13,8 +13,8 @@ public class SelecMapManager : MonoBehaviour
     public GameObject buttonsManagerObj;
     private ButtonsManager buttonsManager;
     /// <summary>
-    /// Set once any ally slot is filled and never cleared in this class, so after one successful
-    /// check later calls skip straight to opening the shop.
+    /// Set when any ally slot is filled; cleared before each check, so an emptied party shows the
+    /// info panel again.
     /// </summary>
     private bool flag;
     public GameObject info;
@@ -118,6 +118,7 @@ public class SelecMapManager : MonoBehaviour
         {
             // Any non-null entry in the team is enough; an all-null team shows the info panel
             // instead of the shop.
+            flag = false;
             for (int i = 0; i < InitManager.allies.Length; i++)
             {
                 if (InitManager.allies[i] != null)
@@ -161,6 +162,7 @@ public class SelecMapManager : MonoBehaviour
 
         if (levelUnlocked) // Check anterior Level
         {
+            flag = false;
             for (int i = 0; i < InitManager.allies.Length; i++)
             {
                 if (InitManager.allies[i] != null)
@@ -204,6 +206,7 @@ public class SelecMapManager : MonoBehaviour
 
         if (levelUnlocked) // Check anterior Level
         {
+            flag = false;
             for (int i = 0; i < InitManager.allies.Length; i++)
             {
                 if (InitManager.allies[i] != null)
