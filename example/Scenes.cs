@@ -68,6 +68,9 @@ public static class Scenes
 
     static readonly string[] debuffNames = { "blank", "status_poison", "status_bleed", "status_stun", "status_atkdown", "status_atkup", "status_defdown", "status_defup", "status_guard" };
 
+    // Objects that the scenes hold switched off at start: the lobby's menus and pop-ups.
+    static readonly HashSet<string> hidden = new HashSet<string> { "menus", "adsUnlocked", "menuInfoAllies", "m_BuyItems", "info", "learderMarcs" };
+
     public static readonly List<GameObject> objects = new List<GameObject>();
 
     /// <summary>Builds a scene: Engine.SceneLoader.</summary>
@@ -124,6 +127,8 @@ public static class Scenes
             }
             else if (typeof(UnityEngine.Object).IsAssignableFrom(ft))
                 f.SetValue(c, Blank(ft, c.GetType().Name + "." + f.Name));
+            if (hidden.Contains(f.Name))
+                foreach (var go in f.GetValue(c) is GameObject one ? new[] { one } : (GameObject[])f.GetValue(c)) go.SetActive(false);
         }
         // Calls the scene wires on buttons, and art that starts in place.
         if (c is MapBehaviour map)

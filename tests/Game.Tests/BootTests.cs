@@ -30,7 +30,6 @@ public class BootTests : Play
     {
         Boot();
         var menus = Find<ButtonsManager>().menus;
-        menus[3].SetActive(false);
         server.Dispose();
         Do("ButtonsManager.OpenMenu 3");
         Assert.False(menus[3].activeSelf);

@@ -42,7 +42,6 @@ public class LobbyTests : Play
     {
         Boot();
         var team = Find<MenuAlliesManager>();
-        team.menuInfoAllies.SetActive(false);   // as the scene starts it
         Do("ButtonsManager.OpenMenu 0", "MenuAlliesManager.ButtonOpenInfo 5");
         Assert.False(team.menuInfoAllies.activeSelf);   // an empty cell opens nothing
 
@@ -251,8 +250,6 @@ public class LobbyTests : Play
         Assert.Same(select.spriteLevelStars[4], select.levelStars[1].sprite);
         Assert.Same(select.spriteLevelStars[0], select.levelStars[2].sprite);
         Assert.False(select.lvlLocked[2].activeSelf);
-        select.m_BuyItems.SetActive(false);
-        select.info.SetActive(false);
 
         Do("ButtonsManager.OpenMenu 8", "SelecMapManager.ButtonNormalMode 3");   // level 3 is still locked
         Assert.False(select.m_BuyItems.activeSelf || select.info.activeSelf);
@@ -273,7 +270,6 @@ public class LobbyTests : Play
     {
         Boot();
         var ads = Find<ButtonsManager>().adsUnlocked;
-        ads.SetActive(false);   // as the scene starts it
         Do("ButtonsManager.OpenMenu 5");
         Assert.False(ads.activeSelf);
         Assert.True(Find<ButtonsManager>().menus[5].activeSelf);
