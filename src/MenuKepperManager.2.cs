@@ -30,6 +30,9 @@ public partial class MenuKepperManager : MonoBehaviour
             currencyAscendId[i] = 0;
         }
 
+        // The accept button starts hidden; only a branch below where every requirement passes
+        // shows it again for this ally.
+        buttonAcceptAscend.SetActive(false);
         // The training and spells panels are hidden so that only the ascension panel is shown.
         infoTraining.SetActive(false);
         infoSpells.SetActive(false);
@@ -108,8 +111,7 @@ public partial class MenuKepperManager : MonoBehaviour
                     if (DataBase.currency[42] >= 5)
                     {
                         // The button only turns on if every material, the gold and level 50 all
-                        // pass; nothing in this method turns it off, so another place has to hide
-                        // it beforehand.
+                        // pass; it was hidden at the top of this method.
                         if (DataBase.currency[22] >= 5)
                         {
                             // priceAscend is the same value for every class and tier; only the

@@ -316,18 +316,18 @@ public partial class MenuKepperManager : MonoBehaviour
         // datos array has at least three entries.
         for (int i = 0; i < 3; i++)
         {
-            // Only Spanish and Portuguese are matched. Every other system language uses the
-            // default labels, which are the same as the Spanish ones.
+            // Only English and Spanish are matched. Every other system language uses the
+            // default labels, which are the same as the English ones.
             switch (Application.systemLanguage)
             {
-                case SystemLanguage.Spanish:
+                case SystemLanguage.English:
                     datosVida[i].text = ("HP" + "\n" + allyAscended.Hp.ToString());
                     datosDmg[i].text = ("DMG" + "\n" + allyAscended.MinDamage.ToString() + " - " + allyAscended.MaxDamage.ToString());
                     datosInit[i].text = ("INI" + "\n" + allyAscended.Initiative.ToString());
                     datosCrit[i].text = ("CRIT" + "\n" + allyAscended.Critical.ToString());
                     datosDodge[i].text = ("DODGE" + "\n" + allyAscended.Dodge.ToString());
                     break;
-                case SystemLanguage.Portuguese:
+                case SystemLanguage.Spanish:
                     datosVida[i].text = ("PV" + "\n" + allyAscended.Hp.ToString());
                     datosDmg[i].text = ("DAÑO" + "\n" + allyAscended.MinDamage.ToString() + " - " + allyAscended.MaxDamage.ToString());
                     datosInit[i].text = ("INI" + "\n" + allyAscended.Initiative.ToString());
@@ -395,10 +395,10 @@ public partial class MenuKepperManager : MonoBehaviour
 
         switch (Application.systemLanguage)
         {
-            case SystemLanguage.Spanish:
+            case SystemLanguage.English:
                 textExpRemaining.text = ("Remaining Exp: " + (expRequiredTemp - allyTemp.Experience));
                 break;
-            case SystemLanguage.Portuguese:
+            case SystemLanguage.Spanish:
                 textExpRemaining.text = ("Exp Requerida: " + (expRequiredTemp - allyTemp.Experience));
                 break;
             default:

@@ -118,12 +118,13 @@ public partial class MenuKepperManager : MonoBehaviour {
 								break;
 							}
 							textExpRemaining.text = string.Empty;	
-							// The float division keeps a fractional bar. The value is capped at 1
-							// so the bar reads full once the ratio passes it. expRequiredTemp is
+							// experienceTemp already holds the ally's Experience, so it is divided
+							// alone; the float division keeps a fractional bar. The value is capped
+							// at 1 so the bar reads full once the ratio passes it. expRequiredTemp is
 							// not set in this method, so it must already hold the value for this
 							// ally. A zero expRequiredTemp gives Infinity, which the cap also
 							// turns into 1.
-							fillamountTemp = ((float)experienceTemp + (float)allyPlayer1.Experience)/expRequiredTemp;
+							fillamountTemp = (float)experienceTemp/expRequiredTemp;
 							if(fillamountTemp > 1){
 								fillamountTemp = 1;
 							}
@@ -144,7 +145,7 @@ public partial class MenuKepperManager : MonoBehaviour {
 								break;
 							}
 							textExpRemaining.text = string.Empty;	
-							fillamountTemp = ((float)experienceTemp + (float)allyPlayer1.Experience)/expRequiredTemp;
+							fillamountTemp = (float)experienceTemp/expRequiredTemp;
 							if(fillamountTemp > 1){
 								fillamountTemp = 1;
 							}
@@ -581,8 +582,8 @@ public partial class MenuKepperManager : MonoBehaviour {
 						DesactiveBlackBg (1);		
 					}
 					break;
-				// The DEX branch differs from STR only in the accepted ids (46-48) and in the rune
-				// test. Pricing, the experience set test and the level bands are the same code
+				// The DEX branch differs from STR only in its ids (46-48), which it accepts and which
+				// make its set in the pricing, bonus and rune tests. The level bands are the same code
 				// repeated, so a change to one of them has to be made in all four class branches
 				// and in the else branch.
 				case "DEX":
@@ -594,9 +595,9 @@ public partial class MenuKepperManager : MonoBehaviour {
 						cancelTraining.SetActive (true);
 						runesImg.sprite = runesSprite[1];
 
-						// Same pricing rule as in the STR branch, with the same three set
-						// patterns.
-						if ( (itemIdSlotTraining [0] == 43 && itemIdSlotTraining [1] == 44 && itemIdSlotTraining [2] == 45) || (itemIdSlotTraining [0] == 55 && itemIdSlotTraining [1] == 56 && itemIdSlotTraining [2] == 57) || (itemIdSlotTraining [0] == 58 && itemIdSlotTraining [1] == 59 && itemIdSlotTraining [2] == 60)) {
+						// Same pricing rule as in the STR branch, with the DEX set 46-48 in place
+						// of 43-45.
+						if ( (itemIdSlotTraining [0] == 46 && itemIdSlotTraining [1] == 47 && itemIdSlotTraining [2] == 48) || (itemIdSlotTraining [0] == 55 && itemIdSlotTraining [1] == 56 && itemIdSlotTraining [2] == 57) || (itemIdSlotTraining [0] == 58 && itemIdSlotTraining [1] == 59 && itemIdSlotTraining [2] == 60)) {
 							goldTraining = priceGoldTraining[1];
 						}
 						else if (itemIdSlotTraining [0] != 0 && itemIdSlotTraining [1] != 0 && itemIdSlotTraining [2] != 0) {
@@ -626,7 +627,7 @@ public partial class MenuKepperManager : MonoBehaviour {
 						Currency itm3 = InitManager.currencyRoster.Where(p => p.Id == itemIdSlotTraining[2]).FirstOrDefault();
 						levelTemp = allyPlayer1.Level;
 						// Same bonus test as the pricing just above.
-						if ( (itemIdSlotTraining [0] == 43 && itemIdSlotTraining [1] == 44 && itemIdSlotTraining [2] == 45) || (itemIdSlotTraining [0] == 55 && itemIdSlotTraining [1] == 56 && itemIdSlotTraining [2] == 57) || (itemIdSlotTraining [0] == 58 && itemIdSlotTraining [1] == 59 && itemIdSlotTraining [2] == 60)) {
+						if ( (itemIdSlotTraining [0] == 46 && itemIdSlotTraining [1] == 47 && itemIdSlotTraining [2] == 48) || (itemIdSlotTraining [0] == 55 && itemIdSlotTraining [1] == 56 && itemIdSlotTraining [2] == 57) || (itemIdSlotTraining [0] == 58 && itemIdSlotTraining [1] == 59 && itemIdSlotTraining [2] == 60)) {
 							experienceTemp = itm1.Experience + itm2.Experience + itm3.Experience + (itm1.Experience + itm2.Experience + itm3.Experience) * 50 / 100 + allyPlayer1.Experience;
 							switch (Application.systemLanguage) {
 							case SystemLanguage.English:
@@ -640,7 +641,7 @@ public partial class MenuKepperManager : MonoBehaviour {
 								break;
 							}
 							textExpRemaining.text = string.Empty;	
-							fillamountTemp = ((float)experienceTemp + (float)allyPlayer1.Experience)/expRequiredTemp;
+							fillamountTemp = (float)experienceTemp/expRequiredTemp;
 							if(fillamountTemp > 1){
 								fillamountTemp = 1;
 							}
@@ -660,7 +661,7 @@ public partial class MenuKepperManager : MonoBehaviour {
 							}
 							textExpRemaining.text = string.Empty;	
 
-							fillamountTemp = ((float)experienceTemp + (float)allyPlayer1.Experience)/expRequiredTemp;
+							fillamountTemp = (float)experienceTemp/expRequiredTemp;
 							if(fillamountTemp > 1){
 								fillamountTemp = 1;
 							}
@@ -1060,8 +1061,8 @@ public partial class MenuKepperManager : MonoBehaviour {
 						DesactiveBlackBg (1);	
 					}
 					break;
-				// The RNG branch differs from STR only in the accepted ids (49-51) and in the rune
-				// test.
+				// The RNG branch differs from STR only in its ids (49-51), accepted and tested as its
+				// set in the pricing, bonus and rune tests.
 				case "RNG":
 					if (item == 49 || item == 50 || item == 51) {
 						itemIdSlotTraining [slotTrainingSelected] = item;
@@ -1071,7 +1072,7 @@ public partial class MenuKepperManager : MonoBehaviour {
 						cancelTraining.SetActive (true);
 						runesImg.sprite = runesSprite[1];
 
-						if ( (itemIdSlotTraining [0] == 43 && itemIdSlotTraining [1] == 44 && itemIdSlotTraining [2] == 45) || (itemIdSlotTraining [0] == 55 && itemIdSlotTraining [1] == 56 && itemIdSlotTraining [2] == 57) || (itemIdSlotTraining [0] == 58 && itemIdSlotTraining [1] == 59 && itemIdSlotTraining [2] == 60)) {
+						if ( (itemIdSlotTraining [0] == 49 && itemIdSlotTraining [1] == 50 && itemIdSlotTraining [2] == 51) || (itemIdSlotTraining [0] == 55 && itemIdSlotTraining [1] == 56 && itemIdSlotTraining [2] == 57) || (itemIdSlotTraining [0] == 58 && itemIdSlotTraining [1] == 59 && itemIdSlotTraining [2] == 60)) {
 							goldTraining = priceGoldTraining[1];
 						}
 						else if (itemIdSlotTraining [0] != 0 && itemIdSlotTraining [1] != 0 && itemIdSlotTraining [2] != 0) {
@@ -1100,7 +1101,7 @@ public partial class MenuKepperManager : MonoBehaviour {
 						Currency itm2 = InitManager.currencyRoster.Where(p => p.Id == itemIdSlotTraining[1]).FirstOrDefault();
 						Currency itm3 = InitManager.currencyRoster.Where(p => p.Id == itemIdSlotTraining[2]).FirstOrDefault();
 						levelTemp = allyPlayer1.Level;
-						if ( (itemIdSlotTraining [0] == 43 && itemIdSlotTraining [1] == 44 && itemIdSlotTraining [2] == 45) || (itemIdSlotTraining [0] == 55 && itemIdSlotTraining [1] == 56 && itemIdSlotTraining [2] == 57) || (itemIdSlotTraining [0] == 58 && itemIdSlotTraining [1] == 59 && itemIdSlotTraining [2] == 60)) {
+						if ( (itemIdSlotTraining [0] == 49 && itemIdSlotTraining [1] == 50 && itemIdSlotTraining [2] == 51) || (itemIdSlotTraining [0] == 55 && itemIdSlotTraining [1] == 56 && itemIdSlotTraining [2] == 57) || (itemIdSlotTraining [0] == 58 && itemIdSlotTraining [1] == 59 && itemIdSlotTraining [2] == 60)) {
 							experienceTemp = itm1.Experience + itm2.Experience + itm3.Experience + (itm1.Experience + itm2.Experience + itm3.Experience) * 50 / 100 + allyPlayer1.Experience;
 							switch (Application.systemLanguage) {
 							case SystemLanguage.English:
@@ -1114,7 +1115,7 @@ public partial class MenuKepperManager : MonoBehaviour {
 								break;
 							}
 							textExpRemaining.text = string.Empty;	
-							fillamountTemp = ((float)experienceTemp + (float)allyPlayer1.Experience)/expRequiredTemp;
+							fillamountTemp = (float)experienceTemp/expRequiredTemp;
 							if(fillamountTemp > 1){
 								fillamountTemp = 1;
 							}
@@ -1133,7 +1134,7 @@ public partial class MenuKepperManager : MonoBehaviour {
 								break;
 							}
 							textExpRemaining.text = string.Empty;	
-							fillamountTemp = ((float)experienceTemp + (float)allyPlayer1.Experience)/expRequiredTemp;
+							fillamountTemp = (float)experienceTemp/expRequiredTemp;
 							if(fillamountTemp > 1){
 								fillamountTemp = 1;
 							}
@@ -1533,8 +1534,8 @@ public partial class MenuKepperManager : MonoBehaviour {
 						DesactiveBlackBg (1);	
 					}
 					break;
-				// The WIS branch differs from STR only in the accepted ids (52-54) and in the rune
-				// test.
+				// The WIS branch differs from STR only in its ids (52-54), accepted and tested as its
+				// set in the pricing, bonus and rune tests.
 				case "WIS":
 					if (item == 52 || item == 53 || item == 54) {
 						itemIdSlotTraining [slotTrainingSelected] = item;
@@ -1544,7 +1545,7 @@ public partial class MenuKepperManager : MonoBehaviour {
 						cancelTraining.SetActive (true);
 						runesImg.sprite = runesSprite[1];
 
-						if ( (itemIdSlotTraining [0] == 43 && itemIdSlotTraining [1] == 44 && itemIdSlotTraining [2] == 45) || (itemIdSlotTraining [0] == 55 && itemIdSlotTraining [1] == 56 && itemIdSlotTraining [2] == 57) || (itemIdSlotTraining [0] == 58 && itemIdSlotTraining [1] == 59 && itemIdSlotTraining [2] == 60)) {
+						if ( (itemIdSlotTraining [0] == 52 && itemIdSlotTraining [1] == 53 && itemIdSlotTraining [2] == 54) || (itemIdSlotTraining [0] == 55 && itemIdSlotTraining [1] == 56 && itemIdSlotTraining [2] == 57) || (itemIdSlotTraining [0] == 58 && itemIdSlotTraining [1] == 59 && itemIdSlotTraining [2] == 60)) {
 							goldTraining = priceGoldTraining[1];
 						}
 						else if (itemIdSlotTraining [0] != 0 && itemIdSlotTraining [1] != 0 && itemIdSlotTraining [2] != 0) {
@@ -1572,7 +1573,7 @@ public partial class MenuKepperManager : MonoBehaviour {
 						Currency itm2 = InitManager.currencyRoster.Where(p => p.Id == itemIdSlotTraining[1]).FirstOrDefault();
 						Currency itm3 = InitManager.currencyRoster.Where(p => p.Id == itemIdSlotTraining[2]).FirstOrDefault();
 						levelTemp = allyPlayer1.Level;
-						if ( (itemIdSlotTraining [0] == 43 && itemIdSlotTraining [1] == 44 && itemIdSlotTraining [2] == 45) || (itemIdSlotTraining [0] == 55 && itemIdSlotTraining [1] == 56 && itemIdSlotTraining [2] == 57) || (itemIdSlotTraining [0] == 58 && itemIdSlotTraining [1] == 59 && itemIdSlotTraining [2] == 60)) {
+						if ( (itemIdSlotTraining [0] == 52 && itemIdSlotTraining [1] == 53 && itemIdSlotTraining [2] == 54) || (itemIdSlotTraining [0] == 55 && itemIdSlotTraining [1] == 56 && itemIdSlotTraining [2] == 57) || (itemIdSlotTraining [0] == 58 && itemIdSlotTraining [1] == 59 && itemIdSlotTraining [2] == 60)) {
 							experienceTemp = itm1.Experience + itm2.Experience + itm3.Experience + (itm1.Experience + itm2.Experience + itm3.Experience) * 50 / 100 + allyPlayer1.Experience;
 							switch (Application.systemLanguage) {
 							case SystemLanguage.English:
@@ -1586,7 +1587,7 @@ public partial class MenuKepperManager : MonoBehaviour {
 								break;
 							}
 							textExpRemaining.text = string.Empty;	
-							fillamountTemp = ((float)experienceTemp + (float)allyPlayer1.Experience)/expRequiredTemp;
+							fillamountTemp = (float)experienceTemp/expRequiredTemp;
 							if(fillamountTemp > 1){
 								fillamountTemp = 1;
 							}
@@ -1605,7 +1606,7 @@ public partial class MenuKepperManager : MonoBehaviour {
 								break;
 							}
 							textExpRemaining.text = string.Empty;	
-							fillamountTemp = ((float)experienceTemp + (float)allyPlayer1.Experience)/expRequiredTemp;
+							fillamountTemp = (float)experienceTemp/expRequiredTemp;
 							if(fillamountTemp > 1){
 								fillamountTemp = 1;
 							}
@@ -2072,7 +2073,7 @@ public partial class MenuKepperManager : MonoBehaviour {
 						break;
 					}
 					textExpRemaining.text = string.Empty;	
-					fillamountTemp = ((float)experienceTemp + (float)allyPlayer1.Experience)/expRequiredTemp;
+					fillamountTemp = (float)experienceTemp/expRequiredTemp;
 					if(fillamountTemp > 1){
 						fillamountTemp = 1;
 					}
@@ -2091,7 +2092,7 @@ public partial class MenuKepperManager : MonoBehaviour {
 						break;
 					}
 					textExpRemaining.text = string.Empty;	
-					fillamountTemp = ((float)experienceTemp + (float)allyPlayer1.Experience)/expRequiredTemp;
+					fillamountTemp = (float)experienceTemp/expRequiredTemp;
 					if(fillamountTemp > 1){
 						fillamountTemp = 1;
 					}

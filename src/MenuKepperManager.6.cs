@@ -142,7 +142,10 @@ public partial class MenuKepperManager : MonoBehaviour
 		
 		// Lock image i is hidden once the level reaches 5 × (i + 1). For example, level 23 hides
 		// locks 0 to 3. The checks are independent, so every milestone at or below the level is
-		// unlocked. This method only deactivates lock images and never activates them.
+		// unlocked. Every lock is shown first, so an earlier ally's unlocks do not carry over.
+		for(int i = 0; i < imageLockReward.Length; i++){
+			imageLockReward[i].SetActive(true);
+		}
 		if(ally.Level>=5){
 			imageLockReward[0].SetActive(false);
 		}

@@ -843,7 +843,9 @@ public partial class MenuKepperManager : MonoBehaviour
 
         ActuLvlSpells();
         menuInventario.ActuTextCurrencyLobby();
-        acceptLevelUp = true;
+        // Nothing is pending once accepted (orbsSpent is 0), so the flag stays false: an upgrade
+        // bought after this accept is still declined if the panel closes without accepting it.
+        acceptLevelUp = false;
         buttonAcceptLevelUpSpell.SetActive(false);
         buttonDeclineLevelUpSpell.SetActive(false);
 
