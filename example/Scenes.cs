@@ -133,6 +133,8 @@ public static class Scenes
             boot.barImage.fillAmount = 0;
         if (c is ActionBehaviour action)
             foreach (var img in action.slotsDebuffImg) img.sprite = action.debuffImg[0];
+        if (c is TurnBehaviour turns)
+            turns.objetoTransparente.gameObject.AddComponent<Animator>();
     }
 
     /// <summary>A blank placeholder: an empty object, asset or UI element, named after its field.</summary>
