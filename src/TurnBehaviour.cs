@@ -185,8 +185,8 @@ public class TurnBehaviour : MonoBehaviour
                     turnText.text = "Turns: " + turn;
                     break;
             }
-            // initsIDs has to start at -1 in every entry. An int array starts at 0, and 0 is a
-            // real slot, so GetTurns would otherwise read initsIDs[1] == 0 as a tie.
+            // initsIDs has to start at -1 in every entry, the mark of an unused entry; 0 is a
+            // real slot.
             for (int i = 0; i < 8; i++)
             {
                 initsIDs[i] = -1;
@@ -588,22 +588,13 @@ public class TurnBehaviour : MonoBehaviour
                 {
                     if (initMax == inits[i])
                     {
-                        if(initMax > inits[0])
-                        {
-                            initsIDs[0] = i;
-                            cont = 0;
-                            cont++;
-                        }
-                        else
-                        {
-                            initsIDs[cont] = i;
-                            cont++;
-                        }
+                        initsIDs[cont] = i;
+                        cont++;
                     }
                     else
                     {
                         initsIDs[0] = i;
-                        cont = 0;
+                        cont = 1;
                         initMax = inits[i];
                         activeTurn = i;
                     }
@@ -615,22 +606,13 @@ public class TurnBehaviour : MonoBehaviour
                 {
                     if (initMax == inits[i])
                     {
-                        if (initMax > inits[0])
-                        {
-                            initsIDs[0] = i;
-                            cont = 0;
-                            cont++;
-                        }
-                        else
-                        {
-                            initsIDs[cont] = i;
-                            cont++;
-                        }
+                        initsIDs[cont] = i;
+                        cont++;
                     }
                     else
                     {
                         initsIDs[0] = i;
-                        cont = 0;
+                        cont = 1;
                         initMax = inits[i];
                         activeTurn = i;
                     }
@@ -639,12 +621,12 @@ public class TurnBehaviour : MonoBehaviour
 
             
         }
-        // A slot in initsIDs[1] means more than one slot shared the top initiative, and one of
-        // them is drawn. Random.Range with int bounds excludes the upper bound, so c lies in
-        // 0..cont. The list is emptied after the draw so the next call starts clean.
-        if(initsIDs[1] != -1)
+        // cont above 1 means more than one slot shared the top initiative, and one of them is
+        // drawn. Random.Range with int bounds excludes the upper bound, so c lies in 0..cont-1.
+        // The list is emptied after the draw so the next call starts clean.
+        if(cont > 1)
         {
-            int c = Random.Range(0, cont+1);
+            int c = Random.Range(0, cont);
             activeTurn = initsIDs[c];
             for (int i = 0; i < initsIDs.Length; i++)
             {

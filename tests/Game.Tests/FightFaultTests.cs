@@ -1,0 +1,29 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class FightFaultTests : FightPlay
+{
+    [Fact]
+    public void TiesOnTheTopInitiativeAreDrawnAmongAllTiedFighters()
+    {
+        // Goblins 10 and 11 (initiative 3) against allies of initiative 2 and 1: enemy slot 5 sometimes goes first.
+        Boot(17);
+        ToMap(1, -1, new int[0], 1, 7);
+        ToFight();
+        Assert.Equal(new[] { 10, 11 }, EnemyManager.enemies.Take(2).Select(e => e.Id));
+        bool fiveFirst = false;
+        Fight(() => fiveFirst |= TurnBehaviour.enemyTurn && TurnBehaviour.activeTurn == 1 && !TurnBehaviour.passedTurn[4] && EnemyManager.enemies[0] != null);
+        Assert.True(fiveFirst);
+
+        // With the Bandit Archer (initiative 3) in slot 0 the three tie: no draw falls on an empty entry.
+        Boot(17);
+        ToMap(1, -1, new int[0], 5, 1, 7);
+        ToFight();
+        int lowest = 0;
+        Fight(() => lowest = System.Math.Min(lowest, TurnBehaviour.activeTurn));
+        Assert.Equal(0, lowest);
+        Assert.DoesNotContain("exception", output.ToString());
+        Assert.True(EnemyManager.enemies.All(e => e == null));
+    }
+}
