@@ -881,20 +881,22 @@ public class EnemyBehaviour : MonoBehaviour
         scriptTurnBehaviour.ChangeTurn();
     }
     /// <summary>
-    /// Unlike the other attacks, this does not call GetTarget. target and target2 keep whatever
-    /// values earlier actions left, unless allies 0 or 1 are under protection. So both hits can
-    /// land on the same ally or on an empty slot.
+    /// Each strike picks its own living ally through GetTarget, redirected to its protector like
+    /// the other attacks. So both hits can land on the same ally, who then dies only once.
     /// </summary>
     IEnumerator GolpeDoble()
     {
         int turnActive = TurnBehaviour.activeTurn;
-        if (ActionBehaviour.targetToProtect[0] == true)
+        StartCoroutine(GetTarget());
+        target2 = target;
+        StartCoroutine(GetTarget());
+        if (ActionBehaviour.targetToProtect[target] == true)
         {
-            target = ActionBehaviour.targetProtector[0];
+            target = ActionBehaviour.targetProtector[target];
         }
-        if (ActionBehaviour.targetToProtect[1] == true)
+        if (ActionBehaviour.targetToProtect[target2] == true)
         {
-            target2 = ActionBehaviour.targetProtector[1];
+            target2 = ActionBehaviour.targetProtector[target2];
         }
         Enemy enemy = EnemyManager.enemies[turnActive];
         Ally ally = InitManager.allies[target];
@@ -936,7 +938,8 @@ public class EnemyBehaviour : MonoBehaviour
         ManageTexts(-1, target);
         ManageTexts(-1, target2);
         AllyDead(target);
-        AllyDead(target2);
+        if (target2 != target)
+            AllyDead(target2);
         scriptTurnBehaviour.ChangeTurn();
     }
 

@@ -26,4 +26,26 @@ public class FightFaultTests : FightPlay
         Assert.DoesNotContain("exception", output.ToString());
         Assert.True(EnemyManager.enemies.All(e => e == null));
     }
+
+    [Fact]
+    public void GiantGoblinsDoubleStrikeHitsLivingAllies()
+    {
+        // Party slot 0 empty; the Green Giant Goblin (8) of level 11 strikes twice.
+        Boot(1);
+        DataBase.levelCompleted[10] = 1;
+        ToMap(11, -1, new int[0], 0, 1, 2, 3);
+        ToFight();
+        Assert.Equal(8, EnemyManager.enemies[0].Id);
+        Fight();
+        Assert.True(EnemyManager.enemies.All(e => e == null));
+
+        // A lone Bandit Smasher on Nightmare: both strikes can fall on him; he dies once and the fight is lost.
+        Boot(5);
+        DataBase.levelCompleted[10] = 1;
+        ToMap("Nightmare", 11, -1, new int[0], 0, 7);
+        ToFight();
+        Fight();
+        Assert.True(InitManager.allies.All(a => a == null) && EnemyManager.enemies.All(e => e == null));
+        Assert.DoesNotContain("exception", output.ToString());
+    }
 }

@@ -8,7 +8,7 @@ public abstract class FightPlay : Play
 {
     protected static string Scene() { return SceneManager.GetActiveScene().name; }
 
-    /// <summary>Lobby: equips the roster ids in party slots 0.., makes a leader, buys the shop
+    /// <summary>Lobby: equips the roster ids in party slots 0.. (0 leaves the slot empty), makes a leader, buys the shop
     /// items, picks the level (Normal: easy; Hard; Nightmare) and goes to the Map.</summary>
     protected void ToMap(int level, int leader, int[] items, params int[] ids) { ToMap("Normal", level, leader, items, ids); }
 
@@ -17,7 +17,7 @@ public abstract class FightPlay : Play
         for (int i = 0; i < ids.Length; i++) DataBase.allySlotId[i] = ids[i];
         Do("ButtonsManager.OpenMenu 1", "MenuAlliesManager.ActuImgInvt");
         for (int i = 0; i < ids.Length; i++)
-            Do("MenuAlliesManager.ButtonSelecSlot " + i, "MenuAlliesManager.ButtonOpenInfo " + i, "MenuAlliesManager.ButtonEquip");
+            if (ids[i] > 0) Do("MenuAlliesManager.ButtonSelecSlot " + i, "MenuAlliesManager.ButtonOpenInfo " + i, "MenuAlliesManager.ButtonEquip");
         if (leader >= 0) Do("MenuAlliesManager.ButtonSelecSlot " + leader, "MenuAlliesManager.ButtonMakeLeader");
         Do("ButtonsManager.OpenMenu 5", "SelecMapManager.Button" + mode + "Mode " + level);
         foreach (var item in items) Do("MenuBuyItemsManager.Items " + item);
