@@ -1002,11 +1002,13 @@ public partial class AllyBehaviour : MonoBehaviour
     }
 
     /// <summary>
-    /// Unlike the spell buttons, items check neither stun nor TurnBehaviour.enemyTurn. The only
-    /// gates are notYourTurn and the remaining uses of the slot.
+    /// Like the spell buttons, items do nothing for a stunned ally. Unlike them, they do not check
+    /// TurnBehaviour.enemyTurn; the other gates are notYourTurn and the remaining uses of the slot.
     /// </summary>
     public void Item1()
     {
+        if (ActionBehaviour.stuned[TurnBehaviour.activeTurn])
+            return;
         #region ResetPanel
         // Item slot 1 becomes the active item. When switching from another slot, that slot's
         // selection is cancelled first and its flag cleared.
@@ -1070,6 +1072,8 @@ public partial class AllyBehaviour : MonoBehaviour
 
     public void Item2()
     {
+        if (ActionBehaviour.stuned[TurnBehaviour.activeTurn])
+            return;
         #region ResetPanel
         // Slot 2 becomes active; a selection made from another slot is cancelled first.
         itemActivated2 = true;
@@ -1128,6 +1132,8 @@ public partial class AllyBehaviour : MonoBehaviour
 
     public void Item3()
     {
+        if (ActionBehaviour.stuned[TurnBehaviour.activeTurn])
+            return;
         #region ResetPanel
         // Slot 3 becomes active, after cancelling a selection made from slot 1 or 2.
         itemActivated3 = true;

@@ -109,16 +109,19 @@ public class EnemyBehaviour : MonoBehaviour
     }
 
     /// <summary>
-    /// This is the entry point for one enemy's turn. Everything waits one second, and then the turn
-    /// may already be over, so TurnBehaviour.enemyTurn is checked again after the wait. Each branch
-    /// starts exactly one action coroutine, and that action calls ChangeTurn when it finishes. A
-    /// slot that is null or has an unknown Id starts nothing, so ChangeTurn is never called from
-    /// here.
+    /// This is the entry point for one enemy's turn. A stunned enemy starts nothing: its turn is
+    /// spent by TurnBehaviour.DesactiveSpells, which clears the stun and calls ChangeTurn.
+    /// Everything else waits one second, and then the turn may already be over, so
+    /// TurnBehaviour.enemyTurn is checked again after the wait. Each branch starts exactly one
+    /// action coroutine, and that action calls ChangeTurn when it finishes. A slot that is null or
+    /// has an unknown Id starts nothing, so ChangeTurn is never called from here.
     /// </summary>
     public IEnumerator Spells(int num)
     {
         int r = 0;
         int r2 = 0;
+        if (ActionBehaviour.stuned[num + 4])
+            yield break;
         yield return new WaitForSeconds(1);
         if (TurnBehaviour.enemyTurn)
         {

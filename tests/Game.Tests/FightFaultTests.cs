@@ -48,4 +48,32 @@ public class FightFaultTests : FightPlay
         Assert.True(InitManager.allies.All(a => a == null) && EnemyManager.enemies.All(e => e == null));
         Assert.DoesNotContain("exception", output.ToString());
     }
+
+    [Fact]
+    public void AStunnedFighterLosesItsTurn()
+    {
+        // The Brute's Blunt Blow (Spell2) stuns skeletons; skeletons' blows stun allies, who then try a Bunch of Setus.
+        foreach (int seed in new[] { 13, 31 })
+        {
+            Boot(seed);
+            DataBase.currency[0] = 1000;
+            ToMap(1, -1, new[] { 1, 1 }, 1, 7);
+            int itemsWhileStunned = 0;
+            for (int f = 0; f < 2; f++)
+            {
+                ToFight();
+                Fight(() =>
+                {
+                    int me = TurnBehaviour.activeTurn, uses = InitManager.items[0].Uses;
+                    if (TurnBehaviour.enemyTurn || !ActionBehaviour.stuned[me] || InitManager.allies[me] == null) return;
+                    Do("AllyBehaviour.Item1", "click AllyBehaviour.charBtns " + me);
+                    itemsWhileStunned += uses - InitManager.items[0].Uses;
+                }, id => id == 1 ? 2 : 1);
+                Do("ButtonsManager.GotoMap", "wait 0.2");
+            }
+            Assert.Equal(0, itemsWhileStunned);
+            // Two easy fights won once each: no fighter acted twice and no victory was counted twice.
+            Assert.Equal(200, DataBase.experience);
+        }
+    }
 }

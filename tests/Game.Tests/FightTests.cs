@@ -46,9 +46,9 @@ public abstract class FightPlay : Play
         for (int n = 0; n < 20 && (TurnBehaviour.enemyTurn || AllyBehaviour.spellActivated); n++) Do("wait 0.5");
     }
 
-    /// <summary>Game: on each ally's turn taps Spell1 and the first target it marks, until one
-    /// side is gone; then lets the result screen come up.</summary>
-    protected void Fight(System.Action each = null)
+    /// <summary>Game: on each ally's turn taps Spell1 (or the spell spellOf gives for its id) and
+    /// the first target it marks, until one side is gone; then lets the result screen come up.</summary>
+    protected void Fight(System.Action each = null, System.Func<int, int> spellOf = null)
     {
         var allies = Find<AllyBehaviour>();
         for (int n = 0; n < 400 && EnemyManager.enemies.Any(e => e != null) && InitManager.allies.Any(a => a != null); n++)
@@ -56,7 +56,7 @@ public abstract class FightPlay : Play
             if (!TurnBehaviour.enemyTurn && !AllyBehaviour.spellActivated && TurnBehaviour.activeTurn >= 0 && InitManager.allies[TurnBehaviour.activeTurn] != null
                 && !ActionBehaviour.stuned[TurnBehaviour.activeTurn])
             {
-                Do("AllyBehaviour.Spell1");
+                Do("AllyBehaviour.Spell" + (spellOf?.Invoke(InitManager.allies[TurnBehaviour.activeTurn].Id) ?? 1));
                 int k = Enumerable.Range(0, 8).FirstOrDefault(i => allies.atkIndicators[i].activeSelf);
                 Do("click AllyBehaviour.charBtns " + k);
             }
