@@ -895,10 +895,12 @@ public class TurnBehaviour : MonoBehaviour
                     else
                     {
                         // A tick that leaves Hp at 0 or below waits a second before IsDead and
-                        // ChangeTurn pass the turn on.
+                        // ChangeTurn pass the turn on; the coroutine ends there, as the next
+                        // fighter's turn has begun.
                         yield return new WaitForSeconds(1);
                         scriptActionBehaviour.IsDead(turno);
                         ChangeTurn();
+                        yield break;
                     }
                 }
             }
@@ -915,6 +917,7 @@ public class TurnBehaviour : MonoBehaviour
                         yield return new WaitForSeconds(1);
                         scriptActionBehaviour.IsDead(turno);
                         ChangeTurn();
+                        yield break;
                     }
                 }
             }
@@ -956,6 +959,7 @@ public class TurnBehaviour : MonoBehaviour
                         yield return new WaitForSeconds(1);
                         scriptActionBehaviour.IsDead(turno);
                         ChangeTurn();
+                        yield break;
                     }
                 }
             }
@@ -972,6 +976,7 @@ public class TurnBehaviour : MonoBehaviour
                         yield return new WaitForSeconds(1);
                         scriptActionBehaviour.IsDead(turno);
                         ChangeTurn();
+                        yield break;
                     }
                 }
             }
@@ -998,12 +1003,13 @@ public class TurnBehaviour : MonoBehaviour
         if (ActionBehaviour.stuned[activeTurn]==true)
         {
             // A stunned character loses this turn: after one second the stun is cleared and
-            // ChangeTurn moves on.
+            // ChangeTurn moves on, which ends this coroutine.
             yield return new WaitForSeconds(1);
             ActionBehaviour.stuned[activeTurnTemp] = false;
             scriptActionBehaviour.DesactivaNumberTurnsStates(activeTurnTemp, "Stun");
             scriptActionBehaviour.DesactiveStatesImage(activeTurnTemp, "Stun");
             ChangeTurn();
+            yield break;
         }
         // After this wait activeTurn has been converted, so an enemy's text is addressed as
         // activeTurn + 4 while an ally uses the slot as it is.

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -75,5 +76,30 @@ public class FightFaultTests : FightPlay
             // Two easy fights won once each: no fighter acted twice and no victory was counted twice.
             Assert.Equal(200, DataBase.experience);
         }
+    }
+
+    [Fact]
+    public void ATickThatKillsEndsThatTurnOnly()
+    {
+        // The Thief bleeds, the Shooter (Spell2) and the Shaman (Spell3) poison; goblins bleed and poison back.
+        // A fighter dying of a tick must not count down the next fighter's bleeding a second time in the round.
+        Boot(44);
+        ToMap(1, -1, new int[0], 4, 2, 3);
+        ToFight();
+        var act = Find<ActionBehaviour>();
+        var turns = Find<TurnBehaviour>();
+        var drops = new Dictionary<string, int>();
+        int[] last = (int[])act.turnsBleeding.Clone();
+        Fight(() =>
+        {
+            for (int s = 0; s < 8; s++)
+            {
+                string key = turns.turnText.text + "/" + s;
+                if (act.turnsBleeding[s] >= 0 && act.turnsBleeding[s] < last[s]) drops[key] = drops.GetValueOrDefault(key) + last[s] - act.turnsBleeding[s];
+            }
+            last = (int[])act.turnsBleeding.Clone();
+        }, id => id == 2 ? 2 : id == 3 ? 3 : 1);
+        Assert.NotEmpty(drops);
+        Assert.All(drops.Values, d => Assert.Equal(1, d));
     }
 }

@@ -58,6 +58,8 @@ public abstract class FightPlay : Play
             {
                 Do("AllyBehaviour.Spell" + (spellOf?.Invoke(InitManager.allies[TurnBehaviour.activeTurn].Id) ?? 1));
                 int k = Enumerable.Range(0, 8).FirstOrDefault(i => allies.atkIndicators[i].activeSelf);
+                if (!allies.atkIndicators[k].activeSelf) Do("AllyBehaviour.CancelSpell", "AllyBehaviour.Spell1");
+                k = Enumerable.Range(0, 8).FirstOrDefault(i => allies.atkIndicators[i].activeSelf);
                 Do("click AllyBehaviour.charBtns " + k);
             }
             Do("wait 0.5");
