@@ -308,21 +308,20 @@ public partial class AllyBehaviour : MonoBehaviour {
             TurnBehaviour.passedTurn[target + 4] = true;
             scriptEnemyBehaviour.enemiesGameObjects[target].SetActive(false);
             StartCoroutine(MoveEnemies(target));
-            // Drops any guard that protected this enemy, so a protector is not left tied to an
-            // empty slot.
+            // Drops any guard this enemy still holds, so no ward is left tied to an empty slot.
             for (int i = 0; i < ActionBehaviour.targetProtector.Length; i++) {
-                if (ActionBehaviour.targetProtector[i] == target) {
-                    scriptActionBehaviour.turnsProtect[target] = 0;
-                    scriptActionBehaviour.Protect(target, i);
+                if (ActionBehaviour.targetProtector[i] == target + 4) {
+                    scriptActionBehaviour.turnsProtect[target + 4] = 0;
+                    scriptActionBehaviour.Protect(target + 4, i);
                 }
             }
-            // -1 turns off each timed status on this slot, so no poison, fire or bleed ticks or
-            // pop-ups run for a dead enemy.
-            scriptActionBehaviour.turnsDebuffDmg[target] = -1;
-            scriptActionBehaviour.turnsPoison[target] = -1;
-            scriptActionBehaviour.turnsFire[target] = -1;
-            scriptActionBehaviour.turnsCurse[target] = -1;
-            scriptActionBehaviour.turnsBleeding[target] = -1;
+            // -1 turns off each timed status on this enemy's slot, so no poison, fire or bleed
+            // ticks or pop-ups run for a dead enemy.
+            scriptActionBehaviour.turnsDebuffDmg[target + 4] = -1;
+            scriptActionBehaviour.turnsPoison[target + 4] = -1;
+            scriptActionBehaviour.turnsFire[target + 4] = -1;
+            scriptActionBehaviour.turnsCurse[target + 4] = -1;
+            scriptActionBehaviour.turnsBleeding[target + 4] = -1;
            
         }
     }

@@ -102,4 +102,22 @@ public class FightFaultTests : FightPlay
         Assert.NotEmpty(drops);
         Assert.All(drops.Values, d => Assert.Equal(1, d));
     }
+
+    [Fact]
+    public void KillingAnEnemyLeavesTheAlliesGuardAndStatesAlone()
+    {
+        // The Brute (slot 0) guards the Shooter (slot 1) with Spell3 each turn and bleeds from a Light Skeleton's cut
+        // when the front enemy (index 0) falls.
+        Boot(9);
+        ToMap(1, -1, new int[0], 1, 2, 4);
+        ToFight();
+        var act = Find<ActionBehaviour>();
+        string before = null, seen = null;
+        Fight(() =>
+        {
+            if (seen == null && EnemyManager.enemies[0] == null) seen = before + " -> " + ActionBehaviour.targetToProtect[1] + "/" + act.turnsBleeding[0];
+            before = ActionBehaviour.targetToProtect[1] + "/" + act.turnsBleeding[0];
+        }, id => id == 1 ? 3 : 1);
+        Assert.Equal("True/2 -> True/2", seen);
+    }
 }
