@@ -192,7 +192,7 @@ public class EnemyBehaviour : MonoBehaviour
                                 // A guard is only renewed when the acting enemy's protect counter
                                 // has run out. While it is still active, the enemy attacks
                                 // instead.
-                                if (scriptActionBehaviour.turnsProtect[TurnBehaviour.activeTurn] == 0)
+                                if (scriptActionBehaviour.turnsProtect[TurnBehaviour.activeTurn + 4] == 0)
                                 {
                                     if (r > 30)
                                     {
@@ -288,7 +288,7 @@ public class EnemyBehaviour : MonoBehaviour
                             // Type 8 checks the damage-buff counter to decide whether to shout
                             // again. Type 9 below checks the same counter, not an armor one,
                             // before raising Barricada.
-                            if (scriptActionBehaviour.turnsBuffDmg[TurnBehaviour.activeTurn] == 0)
+                            if (scriptActionBehaviour.turnsBuffDmg[TurnBehaviour.activeTurn + 4] == 0)
                             {
                                 if (r > 60)
                                 {
@@ -330,7 +330,7 @@ public class EnemyBehaviour : MonoBehaviour
                         }
                         else
                         {
-                            if (scriptActionBehaviour.turnsBuffDmg[TurnBehaviour.activeTurn] == 0)
+                            if (scriptActionBehaviour.turnsBuffDmg[TurnBehaviour.activeTurn + 4] == 0)
                             {
                                 if (r > 60)
                                 {

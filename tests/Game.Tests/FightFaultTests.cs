@@ -120,4 +120,25 @@ public class FightFaultTests : FightPlay
         }, id => id == 1 ? 3 : 1);
         Assert.Equal("True/2 -> True/2", seen);
     }
+
+    [Fact]
+    public void AnEnemyReadsItsOwnCountersToRenewAGuard()
+    {
+        // The Brute (slot 0) guards the Shooter once, then attacks; the Slave Brute (slot 2) takes that guard over,
+        // which leaves slot 0's guard counter at 0. The Brute Goblin (enemy 0) guards on its first turn; after that
+        // it reads its own guard counter, not slot 0's, so here it attacks.
+        Boot(1);
+        ToMap(1, -1, new int[0], 1, 2, 17);
+        ToFight();
+        Assert.Equal(4, EnemyManager.enemies[0].Id);
+        var goblin = Find<EnemyBehaviour>().enemyAnimators[0];
+        int guards = 0, bruteTurns = 0;
+        bool casting = false;
+        Fight(() =>
+        {
+            if (goblin.GetBool("spell") && !casting) guards++;
+            casting = goblin.GetBool("spell");
+        }, id => id == 17 || id == 1 && bruteTurns++ == 0 ? 3 : 1, id => id == 17 ? 1 : -1);
+        Assert.Equal(1, guards);
+    }
 }

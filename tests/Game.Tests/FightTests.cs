@@ -47,8 +47,9 @@ public abstract class FightPlay : Play
     }
 
     /// <summary>Game: on each ally's turn taps Spell1 (or the spell spellOf gives for its id) and
-    /// the first target it marks, until one side is gone; then lets the result screen come up.</summary>
-    protected void Fight(System.Action each = null, System.Func<int, int> spellOf = null)
+    /// the first target it marks (or the button targetOf gives), until one side is gone; then lets
+    /// the result screen come up.</summary>
+    protected void Fight(System.Action each = null, System.Func<int, int> spellOf = null, System.Func<int, int> targetOf = null)
     {
         var allies = Find<AllyBehaviour>();
         for (int n = 0; n < 400 && EnemyManager.enemies.Any(e => e != null) && InitManager.allies.Any(a => a != null); n++)
@@ -60,7 +61,7 @@ public abstract class FightPlay : Play
                 int k = Enumerable.Range(0, 8).FirstOrDefault(i => allies.atkIndicators[i].activeSelf);
                 if (!allies.atkIndicators[k].activeSelf) Do("AllyBehaviour.CancelSpell", "AllyBehaviour.Spell1");
                 k = Enumerable.Range(0, 8).FirstOrDefault(i => allies.atkIndicators[i].activeSelf);
-                Do("click AllyBehaviour.charBtns " + k);
+                Do("click AllyBehaviour.charBtns " + (targetOf?.Invoke(InitManager.allies[TurnBehaviour.activeTurn].Id) is int t && t >= 0 ? t : k));
             }
             Do("wait 0.5");
             each?.Invoke();
