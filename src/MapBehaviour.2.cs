@@ -205,10 +205,9 @@ public partial class MapBehaviour : MonoBehaviour
 
     private void AllyPassives()
     {
-        // Only a leader index above 0 applies a passive, so a leader in party slot 0 gives no
-        // bonus; the index also picks the leader from InitManager.allies, which must hold an ally
-        // there or the Id lookup below throws.
-        if (DataBase.allyLeader > 0)
+        // A leader index of -1 (no leader) applies no passive; the index picks the leader from
+        // InitManager.allies, any slot from 0 to 3, and an empty leader slot gives no bonus.
+        if (DataBase.allyLeader != -1 && InitManager.allies[DataBase.allyLeader] != null)
         {
             // The case is the leader's ally Id, not its class. Ids with no case here give no
             // bonus, and the leader's own Passive value sets the size of every buff.

@@ -208,9 +208,8 @@ public class MapSelector : MonoBehaviour
     /// </summary>
     private void RemoveAllyPassives()
     {
-        // An allyLeader of 0 skips removal entirely, so a leader in slot 0 keeps their bonuses
-        // applied here.
-        if(DataBase.allyLeader > 0)
+        // An allyLeader of -1 (no leader) or an empty leader slot means no passive to remove.
+        if(DataBase.allyLeader != -1 && InitManager.allies[DataBase.allyLeader] != null)
         {
             // The leader's Id selects which stats their passive raised. Each case subtracts the
             // same Passive amount so the stat returns to its pre-run value. The case must mirror
@@ -438,9 +437,9 @@ public class MapSelector : MonoBehaviour
                     if(InitManager.allies[i] != null)
                     {
                         InitManager.allies[i].Initiative -= InitManager.allies[DataBase.allyLeader].Passive;
-                        // Dodge removes Passive - 1, not Passive. With Passive 5, Initiative drops
-                        // by 5 and Dodge by 4.
-                        InitManager.allies[i].Dodge -= InitManager.allies[DataBase.allyLeader].Passive - 1;
+                        // Dodge removes Passive + 1, as it was raised. With Passive 5, Initiative
+                        // drops by 5 and Dodge by 6.
+                        InitManager.allies[i].Dodge -= InitManager.allies[DataBase.allyLeader].Passive + 1;
                     }
                 } break;
                 //Santík.
@@ -456,8 +455,9 @@ public class MapSelector : MonoBehaviour
                 {
                     if(InitManager.allies[i] != null)
                     {
-                        // maxHP is reduced by Passive - 1. With Passive 10, the max drops by 9.
-                        DataBase.maxHP[i] -= InitManager.allies[DataBase.allyLeader].Passive - 1;
+                        // maxHP is reduced by Passive + 1, as it was raised. With Passive 10, the
+                        // max drops by 11.
+                        DataBase.maxHP[i] -= InitManager.allies[DataBase.allyLeader].Passive + 1;
                     }
                 } break;
                 //Faust.
@@ -466,9 +466,9 @@ public class MapSelector : MonoBehaviour
                     if(InitManager.allies[i] != null)
                     {
                         InitManager.allies[i].Accuracy -= InitManager.allies[DataBase.allyLeader].Passive;
-                        // Critical removes Passive + 3. With Passive 2, Accuracy drops by 2 and
-                        // Critical by 5.
-                        InitManager.allies[i].Critical -= InitManager.allies[DataBase.allyLeader].Passive + 3;
+                        // Critical removes Passive - 3, as it was raised. With Passive 2, Accuracy
+                        // drops by 2 and Critical rises back by 1.
+                        InitManager.allies[i].Critical -= InitManager.allies[DataBase.allyLeader].Passive - 3;
                     }
                 } break;
                 //Eltroz.
@@ -478,9 +478,9 @@ public class MapSelector : MonoBehaviour
                     {
                         DataBase.maxHP[i] -= InitManager.allies[DataBase.allyLeader].Passive;
                         // Three different amounts come from one Passive. With Passive 4: maxHP -4,
-                        // Armor -6, Critical -3.
-                        InitManager.allies[i].Armor -= InitManager.allies[DataBase.allyLeader].Passive + 2;
-                        InitManager.allies[i].Critical -= InitManager.allies[DataBase.allyLeader].Passive - 1;
+                        // Armor -2, Critical -5.
+                        InitManager.allies[i].Armor -= InitManager.allies[DataBase.allyLeader].Passive - 2;
+                        InitManager.allies[i].Critical -= InitManager.allies[DataBase.allyLeader].Passive + 1;
                     }
                 } break;
             }

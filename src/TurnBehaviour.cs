@@ -231,11 +231,11 @@ public class TurnBehaviour : MonoBehaviour
         // Takes the leader's Passive back off every present ally at the end of a battle. The
         // subtractions act on the allies' own stat fields, so an amount here that differs from
         // what the passive grants leaves a lasting change. allyLeader is used as a slot index into
-        // InitManager.allies, and only values above 0 are handled. Ids 8, 12, 16, 24, 26 and 31
+        // InitManager.allies, any slot from 0 up (-1 is no leader). Ids 8, 12, 16, 24, 26 and 31
         // reset healingIncrease to 0 rather than subtracting from it. Some Ids (29, 31, 32, 33)
-        // subtract Passive shifted by a fixed offset for certain stats. Ids not listed change
-        // nothing.
-        if (DataBase.allyLeader > 0)
+        // subtract Passive shifted by the same fixed offset the passive added for certain stats.
+        // Ids not listed change nothing.
+        if (DataBase.allyLeader != -1)
         {
             if (InitManager.allies[DataBase.allyLeader] != null)
             {
@@ -485,7 +485,7 @@ public class TurnBehaviour : MonoBehaviour
                             if (InitManager.allies[i] != null)
                             {
                                 InitManager.allies[i].Initiative -= InitManager.allies[DataBase.allyLeader].Passive;
-                                InitManager.allies[i].Dodge -= InitManager.allies[DataBase.allyLeader].Passive - 1;
+                                InitManager.allies[i].Dodge -= InitManager.allies[DataBase.allyLeader].Passive + 1;
                             }
                         }
                         break;
@@ -504,7 +504,7 @@ public class TurnBehaviour : MonoBehaviour
                         {
                             if (InitManager.allies[i] != null)
                             {
-                                DataBase.maxHP[i] -= InitManager.allies[DataBase.allyLeader].Passive - 1;
+                                DataBase.maxHP[i] -= InitManager.allies[DataBase.allyLeader].Passive + 1;
                             }
                         }
                         break;
@@ -514,7 +514,7 @@ public class TurnBehaviour : MonoBehaviour
                             if (InitManager.allies[i] != null)
                             {
                                 InitManager.allies[i].Accuracy -= InitManager.allies[DataBase.allyLeader].Passive;
-                                InitManager.allies[i].Critical -= InitManager.allies[DataBase.allyLeader].Passive + 3;
+                                InitManager.allies[i].Critical -= InitManager.allies[DataBase.allyLeader].Passive - 3;
                             }
                         }
                         break;
@@ -524,8 +524,8 @@ public class TurnBehaviour : MonoBehaviour
                             if (InitManager.allies[i] != null)
                             {
                                 DataBase.maxHP[i] -= InitManager.allies[DataBase.allyLeader].Passive;
-                                InitManager.allies[i].Armor -= InitManager.allies[DataBase.allyLeader].Passive + 2;
-                                InitManager.allies[i].Critical -= InitManager.allies[DataBase.allyLeader].Passive - 1;
+                                InitManager.allies[i].Armor -= InitManager.allies[DataBase.allyLeader].Passive - 2;
+                                InitManager.allies[i].Critical -= InitManager.allies[DataBase.allyLeader].Passive + 1;
                             }
                         }
                         break;
@@ -1178,12 +1178,7 @@ public class TurnBehaviour : MonoBehaviour
         InitManager.items[2] = null;
         for (int i = 0; i < 4; i++)
         {
-            if (InitManager.allies[i] != null)
-            {
-                InitManager.allies[i].Hp = DataBase.maxHP[i];
-                DataBase.maxHP[i] = -1;
-            }
-            else
+            if (InitManager.allies[i] == null)
             {
                 if (DataBase.alliesAlive[i] != -1)
                 {
@@ -1191,14 +1186,21 @@ public class TurnBehaviour : MonoBehaviour
                     // line would then throw. alliesAlive[i] has to hold an Id present in
                     // allyRoster, or -1 for an empty slot.
                     InitManager.allies[i] = InitManager.allyRoster.Where(p => p.Id == DataBase.alliesAlive[i]).FirstOrDefault();
-                    InitManager.allies[i].Hp = DataBase.maxHP[i];
-                    DataBase.maxHP[i] = -1;
                 }
             }
         }
         // This runs after the fallen allies are back in their slots, so the leader's passive is
-        // taken off them as well, and a leader who fell is still found in its slot.
+        // taken off them as well, and a leader who fell is still found in its slot. It runs
+        // before Hp is set from maxHP below, so Hp comes back without the passive's boost.
         RemoveAllyPassives();
+        for (int i = 0; i < 4; i++)
+        {
+            if (InitManager.allies[i] != null)
+            {
+                InitManager.allies[i].Hp = DataBase.maxHP[i];
+                DataBase.maxHP[i] = -1;
+            }
+        }
 
         for (int i = 0; i < 4; i++)
         {

@@ -141,4 +141,26 @@ public class FightFaultTests : FightPlay
         }, id => id == 17 || id == 1 && bruteTurns++ == 0 ? 3 : 1, id => id == 17 ? 1 : -1);
         Assert.Equal(1, guards);
     }
+
+    [Fact]
+    public void TheLeadersPassiveIsAddedInSlotZeroAndTakenOffExactly()
+    {
+        // A lone leader in slot 0 on Nightmare: the passive holds during the run; after running away and after a
+        // run that ends on the last screen (here a lost fight), its stats are back where they were.
+        foreach (int id in new[] { 29, 31, 32, 33 })
+        {
+            Boot();
+            var ally = Ally(id);
+            string Stats() => $"{ally.Hp} {ally.Armor} {ally.Critical} {ally.Accuracy} {ally.Dodge} {ally.Initiative}";
+            string before = Stats();
+            ToMap("Nightmare", 1, 0, new int[0], id);
+            Assert.NotEqual(before, Stats());
+            Do("MapSelector.RunAway2", "wait 0.2");
+            Assert.Equal(before, Stats());
+            ToMap("Nightmare", 1, 0, new int[0], id);
+            ToLastScreen();
+            Assert.Equal(-1, DataBase.maxHP[0]);
+            Assert.Equal(before, Stats());
+        }
+    }
 }

@@ -40,6 +40,20 @@ public abstract class FightPlay : Play
         if (countdown) Do("wait 3.1");
     }
 
+    /// <summary>Map and Game: fights on (continue back to the Map after each win) until the boss is
+    /// beaten or the party falls, then taps through to the last screen.</summary>
+    protected void ToLastScreen()
+    {
+        for (int n = 0; n < 20; n++)
+        {
+            ToFight();
+            Fight();
+            if (MapBehaviour.bossBattle || InitManager.allies.All(a => a == null)) break;
+            Do("ButtonsManager.GotoMap", "wait 0.2");
+        }
+        Do("TurnBehaviour.LastScreenCaller", "wait 2");
+    }
+
     /// <summary>Game: lets the enemies act until it is an ally's turn.</summary>
     protected void WaitAllyTurn()
     {
@@ -100,8 +114,7 @@ public class FightTests : FightPlay
         Assert.Equal("Game", Scene());
         Do("ButtonsManager.GotoMap", "wait 0.2");
         int ads = UnityEngine.Advertisements.Advertisement.shown.Count, gold = DataBase.currency[0];
-        while (!MapBehaviour.bossBattle) { ToFight(); Fight(); if (!MapBehaviour.bossBattle) Do("ButtonsManager.GotoMap", "wait 0.2"); }
-        Do("TurnBehaviour.LastScreenCaller", "wait 2");
+        ToLastScreen();
         Assert.Equal(ads + 1, UnityEngine.Advertisements.Advertisement.shown.Count);
         Assert.Equal(1, DataBase.levelCompleted[1]);
         Assert.True(DataBase.currency[0] > gold);
