@@ -1173,6 +1173,15 @@ public class TurnBehaviour : MonoBehaviour
         // ObtainedExp has used it.
         DataBase.experience = 0;
         MapBehaviour.bossBattle = false;
+        // Uses is cleared on the roster items before the slots are dropped, so an item bought
+        // for the next run does not start with this run's leftover uses.
+        for (int i = 0; i < 3; i++)
+        {
+            if (InitManager.items[i] != null)
+            {
+                InitManager.items[i].Uses = 0;
+            }
+        }
         InitManager.items[0] = null;
         InitManager.items[1] = null;
         InitManager.items[2] = null;

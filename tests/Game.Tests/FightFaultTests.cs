@@ -163,4 +163,16 @@ public class FightFaultTests : FightPlay
             Assert.Equal(before, Stats());
         }
     }
+
+    [Fact]
+    public void ItemsLeftAfterARunAreNotCarriedIntoTheNextPurchase()
+    {
+        // Two Bunches of Setus bought, none used, the run ends on the last screen; the next run's single bunch has 1 use.
+        Boot();
+        DataBase.currency[0] = 1000;
+        ToMap("Nightmare", 1, 0, new[] { 1, 1 }, 8);
+        ToLastScreen();
+        Do("ButtonsManager.BacktoLobby", "wait 0.2", "ButtonsManager.OpenMenu 5", "SelecMapManager.ButtonNormalMode 1", "MenuBuyItemsManager.Items 1");
+        Assert.Equal(1, InitManager.items[0].Uses);
+    }
 }
