@@ -40,13 +40,13 @@ public abstract class FightPlay : Play
         if (countdown) Do("wait 3.1");
     }
 
-    /// <summary>Map and Game: fights on (continue back to the Map after each win) until the boss is
+    /// <summary>Map or Game: fights on (continue back to the Map after each win) until the boss is
     /// beaten or the party falls, then taps through to the last screen.</summary>
     protected void ToLastScreen()
     {
         for (int n = 0; n < 20; n++)
         {
-            ToFight();
+            if (Scene() == "Map") ToFight();
             Fight();
             if (MapBehaviour.bossBattle || InitManager.allies.All(a => a == null)) break;
             Do("ButtonsManager.GotoMap", "wait 0.2");
@@ -122,5 +122,61 @@ public class FightTests : FightPlay
         Assert.Equal("2", Find<TurnBehaviour>().alliesLvlUp[0].text);
         Do("ButtonsManager.BacktoLobby", "wait 0.2");
         Assert.Equal("Lobby", Scene());
+    }
+
+    [Fact]
+    public void InfoPanelsShowTheFightersAndTheLevelRewards()
+    {
+        Boot();
+        ToMap("Nightmare", 1, 0, new int[0], 1, 2);
+        ToFight();
+        var gui = Find<GuiBehaviour>();
+        WaitAllyTurn();
+        int me = TurnBehaviour.activeTurn;
+        Do("GuiBehaviour.ButtonOpenInfoEnemies 1");
+        Assert.Equal(EnemyManager.enemies[1].Name, gui.nameEnemy.text);
+        // Viewing the other ally out of turn: the spell button then does nothing.
+        Do("GuiBehaviour.ButtonOpenInfoAllies " + (1 - me), "AllyBehaviour.Spell1");
+        Assert.Equal("INIT: " + InitManager.allies[1 - me].Initiative, gui.init.text);
+        Assert.False(AllyBehaviour.spellActivated);
+        Do("lang Spanish", "GuiBehaviour.ButtonOpenInfoAllies " + me, "AllyBehaviour.Spell1");
+        Assert.Equal("INI: " + InitManager.allies[me].Initiative, gui.init.text);
+        Assert.True(AllyBehaviour.spellActivated);
+        // Switching to the items cancels the spell; switching back shows the spells again.
+        Do("GuiBehaviour.ButtonChangeSpellsItems");
+        Assert.False(AllyBehaviour.spellActivated || gui.spells.activeSelf);
+        Do("GuiBehaviour.ButtonChangeSpellsItems");
+        Assert.True(gui.spells.activeSelf && !gui.items.activeSelf);
+        ToLastScreen();
+        var turns = Find<TurnBehaviour>();
+        Do("TurnBehaviour.OpenInfoLevelRewards 0");
+        Assert.Equal("TurnBehaviour.spritesRewards[1]", turns.imgRewards[0].sprite.name);
+        Assert.True(turns.m_RewardLevelUp.activeSelf);
+        Do("TurnBehaviour.CloseInfoLevelRewards");
+        Assert.False(turns.m_RewardLevelUp.activeSelf);
+    }
+
+    [Fact]
+    public void AQuestAdvancedByARunIsClaimedBackInTheLobby()
+    {
+        // Quest 1 (20 fights with skeletons) at 19: a fight with goblins only does not count, one with skeletons does.
+        Boot(11);
+        DataBase.questInt[1] = 19;
+        Do("QuestBehaviour.OpenInfoQuest 1", "QuestBehaviour.ActiveQuest");
+        ToMap(1, 0, new int[0], 1, 2, 3, 4);
+        ToFight();
+        Assert.DoesNotContain(EnemyManager.enemies, e => e != null && e.Id <= 3);
+        Fight();
+        Assert.Equal((19, 1), (DataBase.questInt[1], DataBase.questCompleted[1]));
+        Do("ButtonsManager.GotoMap", "wait 0.2");
+        ToFight();
+        Fight();
+        Assert.Equal(2, DataBase.questCompleted[1]);
+        ToLastScreen();
+        Do("ButtonsManager.BacktoLobby", "wait 0.2", "QuestBehaviour.OpenInfoQuest 1");
+        Assert.True(Find<QuestBehaviour>().buttonReward.activeSelf);
+        int gold = DataBase.currency[0];
+        Do("QuestBehaviour.GiveRewards");
+        Assert.Equal((gold + 500, 3), (DataBase.currency[0], DataBase.questCompleted[1]));
     }
 }
