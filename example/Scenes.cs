@@ -62,7 +62,7 @@ public static class Scenes
         ["imageQuestCompleted"] = 18, ["spriteRewards"] = 9, ["buttonsTutorial"] = 34, ["arrows"] = 33, ["levelStars"] = 21,
         ["lvlLocked"] = 21, ["spriteLevelStars"] = 8, ["Maps"] = 11, ["eventOptions"] = 3, ["eventOptionsBtnFunction"] = 3,
         ["eventButtonsTransparente"] = 3, ["enemyAnimations"] = 12,
-        ["MenuBuyItemsManager.textInfoSpells"] = 6, ["MenuBuyItemsManager.textPrices"] = 6,
+        ["MenuBuyItemsManager.textInfoSpells"] = 6, ["MenuBuyItemsManager.textPrices"] = 6, ["AllyBehaviour.spriteItems"] = 6,
     };
 
     static readonly string[] debuffNames = { "blank", "status_poison", "status_bleed", "status_stun", "status_atkdown", "status_atkup", "status_defdown", "status_defup", "status_guard" };

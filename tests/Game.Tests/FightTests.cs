@@ -92,7 +92,7 @@ public class FightTests : FightPlay
         Boot();
         DataBase.currency[0] = 1000;
         Ally(1).Experience = 900;
-        ToMap(1, 0, new[] { 1, 1 }, 1, 2, 3, 4);
+        ToMap(1, 0, new[] { 1, 1, 5 }, 1, 2, 3, 4);
         ToFight(countdown: false);
         Do("wait 2.8");
         Assert.Equal("", Find<TurnBehaviour>().turnText.text);
@@ -122,6 +122,7 @@ public class FightTests : FightPlay
         Assert.Equal("2", Find<TurnBehaviour>().alliesLvlUp[0].text);
         Do("ButtonsManager.BacktoLobby", "wait 0.2");
         Assert.Equal("Lobby", Scene());
+        Assert.DoesNotContain("exception", output.ToString());
     }
 
     [Fact]
