@@ -213,7 +213,7 @@ public class MapSelector : MonoBehaviour
         {
             // The leader's Id selects which stats their passive raised. Each case subtracts the
             // same Passive amount so the stat returns to its pre-run value. The case must mirror
-            // the code that applied the bonus, including offsets like +3 or -1.
+            // the code that applied the bonus, including offsets like -3 or +1.
             switch(InitManager.allies[DataBase.allyLeader].Id)
             {
                 //Tavic.

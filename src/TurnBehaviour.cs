@@ -1191,8 +1191,8 @@ public class TurnBehaviour : MonoBehaviour
             {
                 if (DataBase.alliesAlive[i] != -1)
                 {
-                    // FirstOrDefault yields null when no roster entry has this Id, and the next
-                    // line would then throw. alliesAlive[i] has to hold an Id present in
+                    // FirstOrDefault yields null when no roster entry has this Id, and the slot
+                    // would then stay empty. alliesAlive[i] has to hold an Id present in
                     // allyRoster, or -1 for an empty slot.
                     InitManager.allies[i] = InitManager.allyRoster.Where(p => p.Id == DataBase.alliesAlive[i]).FirstOrDefault();
                 }
