@@ -102,4 +102,77 @@ public class FightFaultTests : FightPlay
         Assert.NotEmpty(drops);
         Assert.All(drops.Values, d => Assert.Equal(1, d));
     }
+
+    [Fact]
+    public void KillingAnEnemyLeavesTheAlliesGuardAndStatesAlone()
+    {
+        // The Brute (slot 0) guards the Shooter (slot 1) with Spell3 each turn and bleeds from a Light Skeleton's cut
+        // when the front enemy (index 0) falls.
+        Boot(9);
+        ToMap(1, -1, new int[0], 1, 2, 4);
+        ToFight();
+        var act = Find<ActionBehaviour>();
+        string before = null, seen = null;
+        Fight(() =>
+        {
+            if (seen == null && EnemyManager.enemies[0] == null) seen = before + " -> " + ActionBehaviour.targetToProtect[1] + "/" + act.turnsBleeding[0];
+            before = ActionBehaviour.targetToProtect[1] + "/" + act.turnsBleeding[0];
+        }, id => id == 1 ? 3 : 1);
+        Assert.Equal("True/2 -> True/2", seen);
+    }
+
+    [Fact]
+    public void AnEnemyReadsItsOwnCountersToRenewAGuard()
+    {
+        // The Brute (slot 0) guards the Shooter once, then attacks; the Slave Brute (slot 2) takes that guard over,
+        // which leaves slot 0's guard counter at 0. The Brute Goblin (enemy 0) guards on its first turn; after that
+        // it reads its own guard counter, not slot 0's, so here it attacks.
+        Boot(1);
+        ToMap(1, -1, new int[0], 1, 2, 17);
+        ToFight();
+        Assert.Equal(4, EnemyManager.enemies[0].Id);
+        var goblin = Find<EnemyBehaviour>().enemyAnimators[0];
+        int guards = 0, bruteTurns = 0;
+        bool casting = false;
+        Fight(() =>
+        {
+            if (goblin.GetBool("spell") && !casting) guards++;
+            casting = goblin.GetBool("spell");
+        }, id => id == 17 || id == 1 && bruteTurns++ == 0 ? 3 : 1, id => id == 17 ? 1 : -1);
+        Assert.Equal(1, guards);
+    }
+
+    [Fact]
+    public void TheLeadersPassiveIsAddedInSlotZeroAndTakenOffExactly()
+    {
+        // A lone leader in slot 0 on Nightmare: the passive holds during the run; after running away and after a
+        // run that ends on the last screen (here a lost fight), its stats are back where they were.
+        foreach (int id in new[] { 29, 31, 32, 33 })
+        {
+            Boot();
+            var ally = Ally(id);
+            string Stats() => $"{ally.Hp} {ally.Armor} {ally.Critical} {ally.Accuracy} {ally.Dodge} {ally.Initiative}";
+            string before = Stats();
+            ToMap("Nightmare", 1, 0, new int[0], id);
+            Assert.NotEqual(before, Stats());
+            Do("MapSelector.RunAway2", "wait 0.2");
+            Assert.Equal(before, Stats());
+            ToMap("Nightmare", 1, 0, new int[0], id);
+            ToLastScreen();
+            Assert.Equal(-1, DataBase.maxHP[0]);
+            Assert.Equal(before, Stats());
+        }
+    }
+
+    [Fact]
+    public void ItemsLeftAfterARunAreNotCarriedIntoTheNextPurchase()
+    {
+        // Two Bunches of Setus bought, none used, the run ends on the last screen; the next run's single bunch has 1 use.
+        Boot();
+        DataBase.currency[0] = 1000;
+        ToMap("Nightmare", 1, 0, new[] { 1, 1 }, 8);
+        ToLastScreen();
+        Do("ButtonsManager.BacktoLobby", "wait 0.2", "ButtonsManager.OpenMenu 5", "SelecMapManager.ButtonNormalMode 1", "MenuBuyItemsManager.Items 1");
+        Assert.Equal(1, InitManager.items[0].Uses);
+    }
 }

@@ -40,6 +40,20 @@ public abstract class FightPlay : Play
         if (countdown) Do("wait 3.1");
     }
 
+    /// <summary>Map or Game: fights on (continue back to the Map after each win) until the boss is
+    /// beaten or the party falls, then taps through to the last screen.</summary>
+    protected void ToLastScreen()
+    {
+        for (int n = 0; n < 20; n++)
+        {
+            if (Scene() == "Map") ToFight();
+            Fight();
+            if (MapBehaviour.bossBattle || InitManager.allies.All(a => a == null)) break;
+            Do("ButtonsManager.GotoMap", "wait 0.2");
+        }
+        Do("TurnBehaviour.LastScreenCaller", "wait 2");
+    }
+
     /// <summary>Game: lets the enemies act until it is an ally's turn.</summary>
     protected void WaitAllyTurn()
     {
@@ -47,8 +61,9 @@ public abstract class FightPlay : Play
     }
 
     /// <summary>Game: on each ally's turn taps Spell1 (or the spell spellOf gives for its id) and
-    /// the first target it marks, until one side is gone; then lets the result screen come up.</summary>
-    protected void Fight(System.Action each = null, System.Func<int, int> spellOf = null)
+    /// the first target it marks (or the button targetOf gives), until one side is gone; then lets
+    /// the result screen come up.</summary>
+    protected void Fight(System.Action each = null, System.Func<int, int> spellOf = null, System.Func<int, int> targetOf = null)
     {
         var allies = Find<AllyBehaviour>();
         for (int n = 0; n < 400 && EnemyManager.enemies.Any(e => e != null) && InitManager.allies.Any(a => a != null); n++)
@@ -60,7 +75,7 @@ public abstract class FightPlay : Play
                 int k = Enumerable.Range(0, 8).FirstOrDefault(i => allies.atkIndicators[i].activeSelf);
                 if (!allies.atkIndicators[k].activeSelf) Do("AllyBehaviour.CancelSpell", "AllyBehaviour.Spell1");
                 k = Enumerable.Range(0, 8).FirstOrDefault(i => allies.atkIndicators[i].activeSelf);
-                Do("click AllyBehaviour.charBtns " + k);
+                Do("click AllyBehaviour.charBtns " + (targetOf?.Invoke(InitManager.allies[TurnBehaviour.activeTurn].Id) is int t && t >= 0 ? t : k));
             }
             Do("wait 0.5");
             each?.Invoke();
@@ -77,7 +92,7 @@ public class FightTests : FightPlay
         Boot();
         DataBase.currency[0] = 1000;
         Ally(1).Experience = 900;
-        ToMap(1, 0, new[] { 1, 1 }, 1, 2, 3, 4);
+        ToMap(1, 0, new[] { 1, 1, 5 }, 1, 2, 3, 4);
         ToFight(countdown: false);
         Do("wait 2.8");
         Assert.Equal("", Find<TurnBehaviour>().turnText.text);
@@ -99,8 +114,7 @@ public class FightTests : FightPlay
         Assert.Equal("Game", Scene());
         Do("ButtonsManager.GotoMap", "wait 0.2");
         int ads = UnityEngine.Advertisements.Advertisement.shown.Count, gold = DataBase.currency[0];
-        while (!MapBehaviour.bossBattle) { ToFight(); Fight(); if (!MapBehaviour.bossBattle) Do("ButtonsManager.GotoMap", "wait 0.2"); }
-        Do("TurnBehaviour.LastScreenCaller", "wait 2");
+        ToLastScreen();
         Assert.Equal(ads + 1, UnityEngine.Advertisements.Advertisement.shown.Count);
         Assert.Equal(1, DataBase.levelCompleted[1]);
         Assert.True(DataBase.currency[0] > gold);
@@ -108,5 +122,62 @@ public class FightTests : FightPlay
         Assert.Equal("2", Find<TurnBehaviour>().alliesLvlUp[0].text);
         Do("ButtonsManager.BacktoLobby", "wait 0.2");
         Assert.Equal("Lobby", Scene());
+        Assert.DoesNotContain("exception", output.ToString());
+    }
+
+    [Fact]
+    public void InfoPanelsShowTheFightersAndTheLevelRewards()
+    {
+        Boot();
+        ToMap("Nightmare", 1, 0, new int[0], 1, 2);
+        ToFight();
+        var gui = Find<GuiBehaviour>();
+        WaitAllyTurn();
+        int me = TurnBehaviour.activeTurn;
+        Do("GuiBehaviour.ButtonOpenInfoEnemies 1");
+        Assert.Equal(EnemyManager.enemies[1].Name, gui.nameEnemy.text);
+        // Viewing the other ally out of turn: the spell button then does nothing.
+        Do("GuiBehaviour.ButtonOpenInfoAllies " + (1 - me), "AllyBehaviour.Spell1");
+        Assert.Equal("INIT: " + InitManager.allies[1 - me].Initiative, gui.init.text);
+        Assert.False(AllyBehaviour.spellActivated);
+        Do("lang Spanish", "GuiBehaviour.ButtonOpenInfoAllies " + me, "AllyBehaviour.Spell1");
+        Assert.Equal("INI: " + InitManager.allies[me].Initiative, gui.init.text);
+        Assert.True(AllyBehaviour.spellActivated);
+        // Switching to the items cancels the spell; switching back shows the spells again.
+        Do("GuiBehaviour.ButtonChangeSpellsItems");
+        Assert.False(AllyBehaviour.spellActivated || gui.spells.activeSelf);
+        Do("GuiBehaviour.ButtonChangeSpellsItems");
+        Assert.True(gui.spells.activeSelf && !gui.items.activeSelf);
+        ToLastScreen();
+        var turns = Find<TurnBehaviour>();
+        Do("TurnBehaviour.OpenInfoLevelRewards 0");
+        Assert.Equal("TurnBehaviour.spritesRewards[1]", turns.imgRewards[0].sprite.name);
+        Assert.True(turns.m_RewardLevelUp.activeSelf);
+        Do("TurnBehaviour.CloseInfoLevelRewards");
+        Assert.False(turns.m_RewardLevelUp.activeSelf);
+    }
+
+    [Fact]
+    public void AQuestAdvancedByARunIsClaimedBackInTheLobby()
+    {
+        // Quest 1 (20 fights with skeletons) at 19: a fight with goblins only does not count, one with skeletons does.
+        Boot(11);
+        DataBase.questInt[1] = 19;
+        Do("QuestBehaviour.OpenInfoQuest 1", "QuestBehaviour.ActiveQuest");
+        ToMap(1, 0, new int[0], 1, 2, 3, 4);
+        ToFight();
+        Assert.DoesNotContain(EnemyManager.enemies, e => e != null && e.Id <= 3);
+        Fight();
+        Assert.Equal((19, 1), (DataBase.questInt[1], DataBase.questCompleted[1]));
+        Do("ButtonsManager.GotoMap", "wait 0.2");
+        ToFight();
+        Fight();
+        Assert.Equal(2, DataBase.questCompleted[1]);
+        ToLastScreen();
+        Do("ButtonsManager.BacktoLobby", "wait 0.2", "QuestBehaviour.OpenInfoQuest 1");
+        Assert.True(Find<QuestBehaviour>().buttonReward.activeSelf);
+        int gold = DataBase.currency[0];
+        Do("QuestBehaviour.GiveRewards");
+        Assert.Equal((gold + 500, 3), (DataBase.currency[0], DataBase.questCompleted[1]));
     }
 }
