@@ -100,6 +100,13 @@ public class MapSelector : MonoBehaviour
         InitManager.items[0] = null;
         InitManager.items[1] = null;
         InitManager.items[2] = null;
+        // Allies that fell during the run go back in their slots first, so the passive is taken
+        // off them as well, and a leader who fell is still found in its slot.
+        for(int i = 0; i < 4; i++)
+        {
+            if(InitManager.allies[i] == null && DataBase.alliesAlive[i] != -1)
+                InitManager.allies[i] = InitManager.allyRoster.Where(p => p.Id == DataBase.alliesAlive[i]).FirstOrDefault();
+        }
         // Must run before the loop that restores Hp from maxHP, because some leaders reduce maxHP
         // here. Restoring first would give allies the boosted maximum.
         RemoveAllyPassives();

@@ -165,6 +165,21 @@ public class FightFaultTests : FightPlay
     }
 
     [Fact]
+    public void RunningAwayTakesThePassiveOffAnAllyThatFell()
+    {
+        // Leader 29 in slot 0, the Forest Brute in slot 1 falls in a fight (its slot is emptied), the party runs away.
+        Boot();
+        var ally = Ally(1);
+        string Stats() => $"{ally.Hp} {ally.Armor} {ally.Critical} {ally.Accuracy} {ally.Dodge} {ally.Initiative}";
+        string before = Stats();
+        ToMap("Nightmare", 1, 0, new int[0], 29, 1);
+        Assert.NotEqual(before, Stats());
+        InitManager.allies[1] = null;
+        Do("MapSelector.RunAway2", "wait 0.2");
+        Assert.Equal(before, Stats());
+    }
+
+    [Fact]
     public void ItemsLeftAfterARunAreNotCarriedIntoTheNextPurchase()
     {
         // Two Bunches of Setus bought, none used, the run ends on the last screen; the next run's single bunch has 1 use.
