@@ -69,7 +69,7 @@ public static class Scenes
     static readonly string[] debuffNames = { "blank", "status_poison", "status_bleed", "status_stun", "status_atkdown", "status_atkup", "status_defdown", "status_defup", "status_guard" };
 
     // Objects that the scenes hold switched off at start: the lobby's menus and pop-ups.
-    static readonly HashSet<string> hidden = new HashSet<string> { "menus", "adsUnlocked", "menuInfoAllies", "m_BuyItems", "info", "learderMarcs" };
+    static readonly HashSet<string> hidden = new HashSet<string> { "menus", "Maps", "adsUnlocked", "menuInfoAllies", "m_BuyItems", "info", "learderMarcs" };
 
     public static readonly List<GameObject> objects = new List<GameObject>();
 
