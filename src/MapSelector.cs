@@ -100,8 +100,10 @@ public class MapSelector : MonoBehaviour
         InitManager.items[0] = null;
         InitManager.items[1] = null;
         InitManager.items[2] = null;
-        // Allies that fell during the run go back in their slots first, so the passive is taken
-        // off them as well, and a leader who fell is still found in its slot.
+        // An ally slot that was nulled during the run is refilled from the roster by the Id kept
+        // in alliesAlive (-1 means the slot was empty from the start). This comes first, so the
+        // passive is taken off the fallen allies as well, and a leader who fell is still found in
+        // its slot.
         for(int i = 0; i < 4; i++)
         {
             if(InitManager.allies[i] == null && DataBase.alliesAlive[i] != -1)
@@ -121,20 +123,6 @@ public class MapSelector : MonoBehaviour
                 // progress" marker.
                 InitManager.allies[i].Hp = DataBase.maxHP[i];
                 DataBase.maxHP[i] = -1;
-            }
-            else
-            {
-                // An ally slot that was nulled during the run is refilled from the roster by the
-                // Id kept in alliesAlive. -1 in alliesAlive means the slot was empty from the
-                // start. If no roster entry matches, FirstOrDefault yields null and the next line
-                // throws.
-                if(DataBase.alliesAlive[i] != -1)
-                {
-                    InitManager.allies[i] = InitManager.allyRoster.Where(p => p.Id == DataBase.alliesAlive[i]).FirstOrDefault();
-
-                    InitManager.allies[i].Hp = DataBase.maxHP[i];
-                    DataBase.maxHP[i] = -1;
-                }
             }
         }
 
