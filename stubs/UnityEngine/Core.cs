@@ -125,6 +125,8 @@ namespace UnityEngine
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         private static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         private static bool loading;
+        // Awake, Start, Update and LateUpdate of each component type, looked up once.
+        private static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
         /// <summary>Builds the named scene's objects (set by the host).</summary>
         public static Action<string> SceneLoader;
@@ -148,7 +150,9 @@ namespace UnityEngine
 
         private static void Call(MonoBehaviour m, string method)
         {
-            var mi = m.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            var key = (m.GetType(), method);
+            if (!messages.TryGetValue(key, out var mi))
+                messages[key] = mi = m.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
             if (mi == null) return;
             try
             {
