@@ -43,7 +43,7 @@ public static class Scenes
         ["objectActionBehaviour"] = typeof(ActionBehaviour), ["objectInterstitialAds"] = typeof(InterstitialAds),
     };
 
-    // Array lengths the code relies on (../shared/NOTES.md); any other array gets 5.
+    // Array lengths the code relies on, as it indexes or loops over them; any other array gets 5.
     static readonly Dictionary<string, int> lengths = new Dictionary<string, int>
     {
         ["imgAllies"] = 34, ["animAllies"] = 34, ["infoAllies"] = 34, ["imgBanner1"] = 34, ["imgBanner2"] = 34, ["portraits"] = 34,
@@ -68,8 +68,17 @@ public static class Scenes
 
     static readonly string[] debuffNames = { "blank", "status_poison", "status_bleed", "status_stun", "status_atkdown", "status_atkup", "status_defdown", "status_defup", "status_guard" };
 
-    // Objects that the scenes hold switched off at start: the lobby's menus and pop-ups.
-    static readonly HashSet<string> hidden = new HashSet<string> { "menus", "Maps", "adsUnlocked", "menuInfoAllies", "m_BuyItems", "info", "learderMarcs" };
+    // Objects that the scenes hold switched off at start, as the code only switches them on to show
+    // something: the lobby's menus and pop-ups; the map's loot and event pop-ups, combat overlay,
+    // run-away dialog and inventory; the fight's target markers and result and last screens.
+    static readonly HashSet<string> hidden = new HashSet<string> { "menus", "Maps", "adsUnlocked", "menuInfoAllies", "m_BuyItems", "info", "learderMarcs",
+        "eventBG", "ObtainedItemGameObjectBG", "ObtainedItemGameObject", "ObtainedItemGameObjects", "EventGameObjects", "eventButtonsTransparente",
+        "combatGameobject", "combatGameobject2", "runaway", "inventory", "atkIndicators", "m_RewardLevelUp", "blockBG", "rewardsBtn",
+        "separators", "titleObtainedExp", "obtainedExp", "goldImage", "titleObtainedItems", "ObtainedItems", "continueBtn", "continueBtnLS",
+        "BGLastScreen", "separatorsFS", "titleObtainedItemsFS", "titleObtainedExpFS", "obtainedGoldText", "obtainedExpText", "victoryFS", "defeatFS",
+        "alliesFS", "alliesSkull", "lvlUpAllies", "obtainedItemsFS", "obtainedItemsTextFS", "obtainedExtraItems", "backtolobbyBtn" };
+    // Components that start disabled, as the code only enables them to show the result (TurnBehaviour).
+    static readonly HashSet<string> disabled = new HashSet<string> { "BGVictoryDefeat", "BGFinal", "TitleVictory", "TitleDefeat" };
 
     public static readonly List<GameObject> objects = new List<GameObject>();
 
@@ -128,11 +137,16 @@ public static class Scenes
             else if (typeof(UnityEngine.Object).IsAssignableFrom(ft))
                 f.SetValue(c, Blank(ft, c.GetType().Name + "." + f.Name));
             if (hidden.Contains(f.Name))
-                foreach (var go in f.GetValue(c) is GameObject one ? new[] { one } : (GameObject[])f.GetValue(c)) go.SetActive(false);
+                foreach (var o in f.GetValue(c) is Array all ? all.Cast<object>() : new[] { f.GetValue(c) })
+                    (o is Component part ? part.gameObject : (GameObject)o).SetActive(false);
+            if (disabled.Contains(f.Name)) ((Behaviour)f.GetValue(c)).enabled = false;
         }
         // Calls the scene wires on buttons, and art that starts in place.
         if (c is MapBehaviour map)
+        {
             for (int i = 0; i < map.boxes.Length; i++) { int k = i; map.boxes[i].onClick.AddPersistentListener(() => map.ButtonMap(k)); }
+            map.ObtainedItemAnimator = map.ObtainedItemGameObject.GetComponent<Animator>();   // fades the loot pop-up in
+        }
         if (c is AllyBehaviour ally)
             for (int i = 0; i < ally.charBtns.Length; i++) { int k = i < 4 ? i : i - 4; ally.charBtns[i].onClick.AddPersistentListener(() => ally.GetTarget(k)); }
         if (c is InicioManager boot)
