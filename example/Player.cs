@@ -17,7 +17,7 @@ public static class Player
   Type.Method [int ...]        tap a scene button (its persistent call), e.g. MenuBuyItemsManager.Items 2
   click Type.field index       tap a Button of an array field (persistent call, then listeners)
   wait seconds                 let game time pass
-  show Type[.field]            a component's (or a static class's) fields; show DataBase
+  show Type[.field]            a component's, a static class's or an engine stand-in's fields; show DataBase, show Advertisement.shown
   ally id                      an ally of InitManager.allyRoster
   lang English|Spanish         the system language
   seed n                       seed Random
@@ -66,16 +66,22 @@ public static class Player
     static (object owner, FieldInfo field) Field(string path)
     {
         var dot = path.IndexOf('.');
-        var type = Type.GetType((dot < 0 ? path : path.Substring(0, dot)) + ", Game") ?? Type.GetType(path.Substring(0, dot) + ", UnityEngine");
+        var type = TypeNamed(dot < 0 ? path : path.Substring(0, dot));
         var owner = typeof(MonoBehaviour).IsAssignableFrom(type) ? Scenes.Find(type) : null;
         var flags = BindingFlags.Public | BindingFlags.NonPublic | (owner == null ? BindingFlags.Static : BindingFlags.Static | BindingFlags.Instance);
         return (owner, dot < 0 ? null : type.GetField(path.Substring(dot + 1), flags));
     }
 
+    /// <summary>A game type, or an engine stand-in's type by its short name (Application, Advertisement).</summary>
+    static Type TypeNamed(string name)
+    {
+        return Type.GetType(name + ", Game") ?? typeof(GameObject).Assembly.GetTypes().FirstOrDefault(t => t.Name == name);
+    }
+
     static void Show(string path)
     {
         var (owner, field) = Field(path);
-        var type = Type.GetType(path.Split('.')[0] + ", Game");
+        var type = TypeNamed(path.Split('.')[0]);
         if (type == null || typeof(MonoBehaviour).IsAssignableFrom(type) && owner == null && (path.Contains('.') ? field == null : Engine.Behaviours.Any(b => type.IsInstanceOfType(b)))) { output.WriteLine("no active " + path); return; }
         if (field != null) { output.WriteLine(path + " = " + Describe(field.GetValue(owner))); return; }
         var flags = BindingFlags.Public | BindingFlags.NonPublic | (owner == null ? BindingFlags.Static : BindingFlags.Static | BindingFlags.Instance);
@@ -83,17 +89,24 @@ public static class Player
             output.WriteLine(path + "." + f.Name + " = " + Describe(f.GetValue(owner)));
     }
 
-    /// <summary>What a value shows: texts, sprites' names, whether objects are active.</summary>
+    /// <summary>Whether a component is drawn: disabled, or on an inactive object.</summary>
+    static string Shown(Component c)
+    {
+        return (c is Behaviour b && !b.enabled ? " (disabled)" : "") + (c.gameObject.activeSelf ? "" : " (hidden)");
+    }
+
+    /// <summary>What a value shows: texts, sprites' names, whether objects are active and components enabled.</summary>
     public static string Describe(object v)
     {
         switch (v)
         {
             case null: return "null";
             case string s: return "\"" + s + "\"";
-            case Text t: return "\"" + t.text + "\"" + (t.gameObject.activeSelf ? "" : " (hidden)");
-            case Image i: return (i.sprite ? i.sprite.name : "none") + (i.color.a < 1 ? " a=" + i.color.a : "") + (i.gameObject.activeSelf ? "" : " (hidden)");
+            case Text t: return "\"" + t.text + "\"" + Shown(t);
+            case Image i: return (i.sprite ? i.sprite.name : "none") + (i.color.a < 1 ? " a=" + i.color.a : "") + Shown(i);
             case GameObject g: return g.activeSelf ? "on" : "off";
             case Button b: return b.interactable ? "button" : "button (not interactable)";
+            case Component c: return c.name + Shown(c);
             case UnityEngine.Object o: return o.name;
             case IEnumerable list when !(v is string):
                 var sb = new StringBuilder("[");
