@@ -1648,6 +1648,8 @@ public class ActionBehaviour : MonoBehaviour {
     // desactiva neros de turnos para los estados
     public void DesactivaNumberTurnsStates(int target, string state) {
 
+        // Counters from the removed state's slot onward move down one place, in step with the icons.
+        bool gap = false;
         switch (state) {
 
             case "Poison":
@@ -1660,9 +1662,10 @@ public class ActionBehaviour : MonoBehaviour {
                 // desplava los charts de los estados para cubir huecos de desactivados
                 for (int i = 0; i < 5; i++) {
 
-                    // Empty text marks a gap, so the counters move down in step with the icons. A
-                    // stun slot's text is always empty, so it is treated the same way.
-                    if (textDebuff[target * 5 + i].text == ""
+                    if (slotsDebuffImg[target * 5 + i].sprite.name == "status_poison") {
+                        gap = true;
+                    }
+                    if (gap
                         && i != 4) {
 
                         textDebuff[target * 5 + i].text = textDebuff[target * 5 + i + 1].text;
@@ -1682,7 +1685,10 @@ public class ActionBehaviour : MonoBehaviour {
                 // desplava los charts de los estados para cubir huecos de desactivados
                 for (int i = 0; i < 5; i++) {
 
-                    if (textDebuff[target * 5 + i].text == ""
+                    if (slotsDebuffImg[target * 5 + i].sprite.name == "status_bleed") {
+                        gap = true;
+                    }
+                    if (gap
                         && i != 4) {
 
                         textDebuff[target * 5 + i].text = textDebuff[target * 5 + i + 1].text;
@@ -1702,7 +1708,10 @@ public class ActionBehaviour : MonoBehaviour {
                 // desplava los charts de los estados para cubir huecos de desactivados
                 for (int i = 0; i < 5; i++) {
 
-                    if (textDebuff[target * 5 + i].text == ""
+                    if (slotsDebuffImg[target * 5 + i].sprite.name == "status_stun") {
+                        gap = true;
+                    }
+                    if (gap
                         && i != 4) {
 
                         textDebuff[target * 5 + i].text = textDebuff[target * 5 + i + 1].text;
@@ -1722,7 +1731,10 @@ public class ActionBehaviour : MonoBehaviour {
                 // desplava los charts de los estados para cubir huecos de desactivados
                 for (int i = 0; i < 5; i++) {
 
-                    if (textDebuff[target * 5 + i].text == ""
+                    if (slotsDebuffImg[target * 5 + i].sprite.name == "status_atkdown") {
+                        gap = true;
+                    }
+                    if (gap
                         && i != 4) {
 
                         textDebuff[target * 5 + i].text = textDebuff[target * 5 + i + 1].text;
@@ -1742,7 +1754,10 @@ public class ActionBehaviour : MonoBehaviour {
                 // desplava los charts de los estados para cubir huecos de desactivados
                 for (int i = 0; i < 5; i++) {
 
-                    if (textDebuff[target * 5 + i].text == ""
+                    if (slotsDebuffImg[target * 5 + i].sprite.name == "status_atkup") {
+                        gap = true;
+                    }
+                    if (gap
                         && i != 4) {
 
                         textDebuff[target * 5 + i].text = textDebuff[target * 5 + i + 1].text;
@@ -1762,7 +1777,10 @@ public class ActionBehaviour : MonoBehaviour {
                 // desplava los charts de los estados para cubir huecos de desactivados
                 for (int i = 0; i < 5; i++) {
 
-                    if (textDebuff[target * 5 + i].text == ""
+                    if (slotsDebuffImg[target * 5 + i].sprite.name == "status_defdown") {
+                        gap = true;
+                    }
+                    if (gap
                         && i != 4) {
 
                         textDebuff[target * 5 + i].text = textDebuff[target * 5 + i + 1].text;
@@ -1783,7 +1801,10 @@ public class ActionBehaviour : MonoBehaviour {
                 // desplava los charts de los estados para cubir huecos de desactivados
                 for (int i = 0; i < 5; i++) {
 
-                    if (textDebuff[target * 5 + i].text == ""
+                    if (slotsDebuffImg[target * 5 + i].sprite.name == "status_defup") {
+                        gap = true;
+                    }
+                    if (gap
                         && i != 4) {
 
                         textDebuff[target * 5 + i].text = textDebuff[target * 5 + i + 1].text;
@@ -1804,7 +1825,10 @@ public class ActionBehaviour : MonoBehaviour {
                 // desplava los charts de los estados para cubir huecos de desactivados
                 for (int i = 0; i < 5; i++) {
 
-                    if (textDebuff[target * 5 + i].text == ""
+                    if (slotsDebuffImg[target * 5 + i].sprite.name == "status_guard") {
+                        gap = true;
+                    }
+                    if (gap
                         && i != 4) {
 
                         textDebuff[target * 5 + i].text = textDebuff[target * 5 + i + 1].text;
