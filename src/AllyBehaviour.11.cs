@@ -264,15 +264,18 @@ public partial class AllyBehaviour : MonoBehaviour
             scriptGuiBehaviour.UpdateAllyHP(target, false);
 
             //Cuando sale un miss al hacer estar magia se produce el sonido del hit, no el miss---parche----
-            if (scriptActionBehaviour.hit && !sfxDone)
+            if (scriptActionBehaviour.hit)
             {
                 // Quest progress moves on only when the state lands and quest flag 10 equals 1.
                 if (DataBase.questCompleted[10] == 1)
                 {
                     scriptQuestBehaviour.ContinueQuest(DataBase.questActiveNum);
                 }
-                ControlSpellSfx(TurnBehaviour.activeTurn, 60, false);
-                sfxDone = true;
+                if (!sfxDone)
+                {
+                    ControlSpellSfx(TurnBehaviour.activeTurn, 60, false);
+                    sfxDone = true;
+                }
             }
             ManageTexts(1, target);
             yield return new WaitForSeconds(1.2f);
