@@ -348,7 +348,7 @@ public partial class AllyBehaviour : MonoBehaviour
 
     /// <summary>
     /// Two-phase war cry. The first call lets the player pick an ally, and the second raises the
-    /// caster's damage and armour buffs.
+    /// chosen ally's damage and armour buffs.
     /// </summary>
     IEnumerator GritoDeGuerra()
     {
@@ -419,10 +419,10 @@ public partial class AllyBehaviour : MonoBehaviour
 
             // The buffs are assigned outright, replacing any earlier BuffDmg and BuffArmor rather
             // than adding to them.
-            a.BuffDmg = boost;
+            InitManager.allies[target].BuffDmg = boost;
             // The state icons are shown on the chosen target index.
             scriptActionBehaviour.ActiveStatesImage(target, "AtkUp");
-            a.BuffArmor = debuff;
+            InitManager.allies[target].BuffArmor = debuff;
             scriptActionBehaviour.ActiveStatesImage(target, "DefUp");
 
             //Setea el texto y le da color dependiendo del uso del metodo
@@ -445,7 +445,7 @@ public partial class AllyBehaviour : MonoBehaviour
             effectAnimators[3].gameObject.SetActive(false);
             effectAnimators[3].runtimeAnimatorController = null;
             //Setea el texto y le da color dependiendo del uso del metodo
-            ManageTexts(-1, TurnBehaviour.activeTurn);
+            ManageTexts(-1, target);
 
             // Clearing the flag returns the next cast to its selection phase.
             spellActivated = false;
