@@ -322,8 +322,8 @@ public partial class AllyBehaviour : MonoBehaviour
             yield return new WaitForSeconds(1.2f);
             alliesAnimators[TurnBehaviour.activeTurn].SetBool("spell", false);
 
-            spellsAnimators[target + 4].gameObject.SetActive(false);
-            spellsAnimators[target + 4].runtimeAnimatorController = null;
+            spellsAnimators[TurnBehaviour.activeTurn].gameObject.SetActive(false);
+            spellsAnimators[TurnBehaviour.activeTurn].runtimeAnimatorController = null;
             effectAnimators[target + 4].gameObject.SetActive(false);
             effectAnimators[target + 4].runtimeAnimatorController = null;
 
