@@ -792,7 +792,13 @@ public partial class AllyBehaviour : MonoBehaviour
             yield return new WaitForSeconds(1.2f);
 
             //Borrado del texto del daño
-            ManageTexts((int)TypeAction.clear, target);
+            for (int i = 0; i < 4; i++)
+            {
+                if (InitManager.allies[i] != null)
+                {
+                    ManageTexts((int)TypeAction.clear, i);
+                }
+            }
 
             //Reset de animaciones y efectos             
             alliesAnimators[TurnBehaviour.activeTurn].SetBool("spell", false);
