@@ -62,13 +62,12 @@ public partial class AllyBehaviour : MonoBehaviour
                 effectAnimators[target].runtimeAnimatorController = effectAnimations[20];
             }
 
-            // The buffs are written to the caster (activeTurn), while the status icons and texts
-            // use target. They agree only when the caster targets itself.
-            ally.BuffDmg = boost;
+            // The buffs, the status icons and the texts all apply to the chosen target.
+            InitManager.allies[target].BuffDmg = boost;
             //Show if ally is buffed
             scriptActionBehaviour.ActiveStatesImage(target, "AtkUp");
 
-            ally.BuffArmor = debuff;
+            InitManager.allies[target].BuffArmor = debuff;
             //Show if ally's armor is buffed
             scriptActionBehaviour.ActiveStatesImage(target, "DefUp");
 
@@ -86,8 +85,8 @@ public partial class AllyBehaviour : MonoBehaviour
             effectAnimators[target].gameObject.SetActive(false);
             effectAnimators[target].runtimeAnimatorController = null;
 
-            // Index -1 appears to clear the floating text for that slot.
-            ManageTexts(-1, TurnBehaviour.activeTurn);
+            // Index -1 clears the floating text shown on the target.
+            ManageTexts(-1, target);
             // Resetting spellActivated returns the skill to its first-tap state for the next turn.
             spellActivated = false;
             cancelSpells[0].SetActive(false);

@@ -143,6 +143,23 @@ public class FightFaultTests : FightPlay
     }
 
     [Fact]
+    public void MagicBoostAndWarCryBuffTheAllyTheyAreCastOn()
+    {
+        // Allies 24 (Magic Boost) and 30 (War Cry) cast their Spell3 on the Brute in slot 2 every turn.
+        Boot(3);
+        ToMap(1, -1, new int[0], 24, 30, 1);
+        ToFight();
+        int casters = 0, brute = 0;
+        Fight(() =>
+        {
+            casters = System.Math.Max(casters, InitManager.allies.Take(2).Max(a => a?.BuffDmg ?? 0));
+            brute = System.Math.Max(brute, InitManager.allies[2]?.BuffDmg ?? 0);
+        }, id => id == 1 ? 1 : 3, id => id == 1 ? -1 : 2);
+        Assert.Equal(0, casters);
+        Assert.True(brute > 0);
+    }
+
+    [Fact]
     public void TheLeadersPassiveIsAddedInSlotZeroAndTakenOffExactly()
     {
         // A lone leader in slot 0 on Nightmare: the passive holds during the run; after running away and after a
