@@ -30,10 +30,14 @@ public partial class MenuKepperManager : MonoBehaviour
         Ally allyTemp = InitManager.allyRoster.Where(p => p.Id == allySlotIdTemp[allyIdTemp]).FirstOrDefault();
 
         // These snapshots are what ButtonDeclineLevelUp restores. They must be taken on open,
-        // before any UpgradeSpell call, or a decline would roll back to stale levels.
-        initLevelSpell1 = allyTemp.LevelSpell1;
-        initLevelSpell2 = allyTemp.LevelSpell2;
-        initLevelSpell3 = allyTemp.LevelSpell3;
+        // before any UpgradeSpell call, or a decline would roll back to stale levels. While
+        // upgrades are still pending, the earlier snapshot is kept.
+        if (orbsSpent == 0 && goldSpent == 0)
+        {
+            initLevelSpell1 = allyTemp.LevelSpell1;
+            initLevelSpell2 = allyTemp.LevelSpell2;
+            initLevelSpell3 = allyTemp.LevelSpell3;
+        }
 
         // Picks the orb currency and its icon from class and tier. STR tiers 1..5 map to currency
         // ids 2..6 and sprites 0..4; each following class shifts both by five, so WIS tier 3 gives

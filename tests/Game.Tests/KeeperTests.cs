@@ -85,7 +85,7 @@ public class KeeperTests : Play
         Assert.Equal((100, 105), (swipe.Accuracy, swipe.Damage));
         Tap("UpgradeSpell2 0");
         Assert.Equal((2, 0, 600), (Ally(1).LevelSpell2, DataBase.currency[2], DataBase.currency[0]));
-        Tap("ButtonDeclineLevelUp");
+        Tap("ButtonOpenInfoSpell", "ButtonDeclineLevelUp");   // tapping the open tab again keeps the snapshot
         Assert.Equal((1, 5, 800), (Ally(1).LevelSpell2, DataBase.currency[2], DataBase.currency[0]));
 
         Tap("OpenInfoSpell 0");
