@@ -36,8 +36,8 @@ public class QuestBehaviour : MonoBehaviour
     /// </summary>
     private int questSelected;
     /// <summary>
-    /// Daily variant index, 0 to 13. It is only set in Start, so it stays 0 while the daily quest
-    /// is active.
+    /// Daily variant index, 0 to 13. It is only set in Start, and while the daily quest is active
+    /// it is taken from questActiveNum.
     /// </summary>
     private int randomDaily;
 
@@ -86,6 +86,10 @@ public class QuestBehaviour : MonoBehaviour
             // for each daily case in OpenInfoQuest. It only rolls when the daily quest is not
             // already active, so the variant shown can change each time the scene starts.
             randomDaily = Random.Range(0, 14);
+        }
+        else
+        {
+            randomDaily = DataBase.questActiveNum;
         }
     }
 
@@ -606,7 +610,8 @@ public class QuestBehaviour : MonoBehaviour
             case 0: //misión diaria
                 // currency[1] is the stock the summon stone rewards add to, and currency[0] the
                 // one the gold rewards add to.
-                DataBase.currency[1] = DataBase.currency[1] + 5;
+                DataBase.currency[1] = DataBase.currency[1] + 3;
+                DataBase.currency[0] = DataBase.currency[0] + 250;
                 DataBase.questCompleted[questSelected] = 3;
                 break;
             case 1: //misión 1

@@ -207,6 +207,15 @@ public class LobbyTests : Play
         Assert.True(quests.stamp.activeSelf);
         Assert.False(quests.buttonReward.activeSelf);
         Assert.Contains("\"currency\":[5000,75,", Saved());
+
+        DataBase.questCompleted[0] = 1; DataBase.questActiveNum = 5;   // daily variant 5 accepted before this Lobby load
+        Do("ButtonsManager.GotoLobby", "wait 0.1", "ButtonsManager.OpenMenu 2", "QuestBehaviour.OpenInfoQuest 0");
+        quests = Find<QuestBehaviour>();
+        Assert.Equal("STR Trip", quests.titleQuest.text);
+        DataBase.questCompleted[0] = 2;
+        var (gold, stones) = (DataBase.currency[0], DataBase.currency[1]);
+        Do("QuestBehaviour.OpenInfoQuest 0", "QuestBehaviour.GiveRewards", "wait 0.5");
+        Assert.Equal((gold + 250, stones + 3), (DataBase.currency[0], DataBase.currency[1]));   // as the panel promises
     }
 
     [Fact]
