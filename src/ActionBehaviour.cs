@@ -179,7 +179,7 @@ public class ActionBehaviour : MonoBehaviour {
                 if (critic) {
 
                     // A critical adds half, rounded down, so 9 becomes 9 + 4 = 13.
-                    dmgAcc = (int)(dmg + (dmg / 2));
+                    dmgAcc = dmg + (dmg / 2);
 
                     //si el daño baja y y existe algo de buff, le da el base = 1
                     if (dmgAcc <= 0) {
@@ -239,11 +239,11 @@ public class ActionBehaviour : MonoBehaviour {
         if (hit) {
 
             if (critic) {
-                healing = (int)(heal + (heal / 2));
+                healing = heal + (heal / 2);
             }
 
             else {
-                healing = (int)heal;
+                healing = heal;
             }
         }
 
@@ -273,7 +273,7 @@ public class ActionBehaviour : MonoBehaviour {
             }
 
             else {
-                boost = (int)boosting;
+                boost = boosting;
             }
         }
 
@@ -313,7 +313,7 @@ public class ActionBehaviour : MonoBehaviour {
                         }
 
                         else {
-                            debuffing = (int)debuff;
+                            debuffing = debuff;
                             turnsDebuffDmg[target] = 2;
                         }
                     }
@@ -379,7 +379,7 @@ public class ActionBehaviour : MonoBehaviour {
                         }
 
                         else {
-                            debuffing = (int)debuff;
+                            debuffing = debuff;
                             turnsDebuffArmor[target] = 2;
                         }
                     }
