@@ -1267,10 +1267,9 @@ public class TurnBehaviour : MonoBehaviour
         int goldGain = 0;
         int trashNum = 0;
         int typeOfRewardGain = 0;
-        int nGain = 0;
         int temp = 0;
-        int numItem = 0;
-        int numShard = 0;
+        int expGain = 0;
+        int goldAmount = 0;
         goldGain = UnityEngine.Random.Range(0, 100);
         trashNum = UnityEngine.Random.Range(0, 100);
         typeOfRewardGain = UnityEngine.Random.Range(0, 100);
@@ -1279,20 +1278,18 @@ public class TurnBehaviour : MonoBehaviour
             case "Fácil":
                 if (!MapBehaviour.bossBattle)
                 {
-                    numItem = 100;
-                    nGain = UnityEngine.Random.Range(0, (50 / 2) + 1);
-                    numShard = nGain;
+                    expGain = 100;
+                    goldAmount = UnityEngine.Random.Range(0, (50 / 2) + 1);
                 }
                 else
                 {
-                    numItem = 200;
-                    nGain = UnityEngine.Random.Range(0, 50 + 1);
-                    numShard = nGain;
+                    expGain = 200;
+                    goldAmount = UnityEngine.Random.Range(0, 50 + 1);
                 }
-                DataBase.experience += numItem;
-                obtainedExp.text = numItem + " Exp.";
-                obtainedGold += numShard;
-                goldObtained.text = numShard.ToString();
+                DataBase.experience += expGain;
+                obtainedExp.text = expGain + " Exp.";
+                obtainedGold += goldAmount;
+                goldObtained.text = goldAmount.ToString();
                 // goldGain 21..99 (79 of 100) gives a trash item; 0..20 gives an exp item.
                 if (goldGain > 20)
                 {
@@ -1346,20 +1343,18 @@ public class TurnBehaviour : MonoBehaviour
             case "Normal":
                 if (!MapBehaviour.bossBattle)
                 {
-                    numItem = 150;
-                    nGain = UnityEngine.Random.Range(0, (50) + 1);
-                    numShard = nGain;
+                    expGain = 150;
+                    goldAmount = UnityEngine.Random.Range(0, (50) + 1);
                 }
                 else
                 {
-                    numItem = 300;
-                    nGain = UnityEngine.Random.Range(0, 75 + 1);
-                    numShard = nGain;
+                    expGain = 300;
+                    goldAmount = UnityEngine.Random.Range(0, 75 + 1);
                 }
-                DataBase.experience += numItem;
-                obtainedExp.text = numItem + " Exp.";
-                obtainedGold += numShard;
-                goldObtained.text = numShard.ToString();
+                DataBase.experience += expGain;
+                obtainedExp.text = expGain + " Exp.";
+                obtainedGold += goldAmount;
+                goldObtained.text = goldAmount.ToString();
                 if (goldGain > 20)
                 {
                     if (trashNum > (100 - 50) / 2)
@@ -1403,20 +1398,18 @@ public class TurnBehaviour : MonoBehaviour
             case "Difícil":
                 if (!MapBehaviour.bossBattle)
                 {
-                    numItem = 200;
-                    nGain = UnityEngine.Random.Range(0, 75 + 1);
-                    numShard = nGain;
+                    expGain = 200;
+                    goldAmount = UnityEngine.Random.Range(0, 75 + 1);
                 }
                 else
                 {
-                    numItem = 400;
-                    nGain = UnityEngine.Random.Range(0, (100) + 1);
-                    numShard = nGain;
+                    expGain = 400;
+                    goldAmount = UnityEngine.Random.Range(0, (100) + 1);
                 }
-                DataBase.experience += numItem;
-                obtainedExp.text = numItem + " Exp.";
-                obtainedGold += numShard;
-                goldObtained.text = numShard.ToString();
+                DataBase.experience += expGain;
+                obtainedExp.text = expGain + " Exp.";
+                obtainedGold += goldAmount;
+                goldObtained.text = goldAmount.ToString();
                 if (goldGain > 20)
                 {
                     if (trashNum > (100 - 50) / 2)
