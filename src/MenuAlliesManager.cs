@@ -1264,97 +1264,97 @@ public class MenuAlliesManager : MonoBehaviour
     /// </summary>
     public void ExpRemaining(int ally)
     {
-        Ally alliance = InitManager.allyRoster.Where(p => p.Id == ally).FirstOrDefault();
+        Ally actualAlly = InitManager.allyRoster.Where(p => p.Id == ally).FirstOrDefault();
 
-        switch (alliance.Tier)
+        switch (actualAlly.Tier)
         {
             case 1:
-                if(alliance.Level >= 1 && alliance.Level < 10)
+                if(actualAlly.Level >= 1 && actualAlly.Level < 10)
                 {
                     this.expRequiredTemp = experienceRequiredforLvlUp[0];
                 }
-                if(alliance.Level >= 10 && alliance.Level < 20)
+                if(actualAlly.Level >= 10 && actualAlly.Level < 20)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[1];
                 }
-                if(alliance.Level >= 20 && alliance.Level < 30)
+                if(actualAlly.Level >= 20 && actualAlly.Level < 30)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[2];
                 }
-                if(alliance.Level >= 30 && alliance.Level < 40)
+                if(actualAlly.Level >= 30 && actualAlly.Level < 40)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[3];
                 }
-                if(alliance.Level >= 40 && alliance.Level < 50)
+                if(actualAlly.Level >= 40 && actualAlly.Level < 50)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[4];
                 }
                 break;
 
             case 2:
-                if (alliance.Level >= 1 && alliance.Level < 10)
+                if (actualAlly.Level >= 1 && actualAlly.Level < 10)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[4];
                 }
-                if (alliance.Level >= 10 && alliance.Level < 20)
+                if (actualAlly.Level >= 10 && actualAlly.Level < 20)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[5];
                 }
-                if (alliance.Level >= 20 && alliance.Level < 30)
+                if (actualAlly.Level >= 20 && actualAlly.Level < 30)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[6];
                 }
-                if (alliance.Level >= 30 && alliance.Level < 40)
+                if (actualAlly.Level >= 30 && actualAlly.Level < 40)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[7];
                 }
-                if (alliance.Level >= 40 && alliance.Level < 50)
+                if (actualAlly.Level >= 40 && actualAlly.Level < 50)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[8];
                 }
                 break;
 
             case 3:
-                if (alliance.Level >= 1 && alliance.Level < 10)
+                if (actualAlly.Level >= 1 && actualAlly.Level < 10)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[8];
                 }
-                if (alliance.Level >= 10 && alliance.Level < 20)
+                if (actualAlly.Level >= 10 && actualAlly.Level < 20)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[9];
                 }
-                if (alliance.Level >= 20 && alliance.Level < 30)
+                if (actualAlly.Level >= 20 && actualAlly.Level < 30)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[10];
                 }
-                if (alliance.Level >= 30 && alliance.Level < 40)
+                if (actualAlly.Level >= 30 && actualAlly.Level < 40)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[11];
                 }
-                if (alliance.Level >= 40 && alliance.Level < 50)
+                if (actualAlly.Level >= 40 && actualAlly.Level < 50)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[12];
                 }
                 break;
 
             case 4:
-                if (alliance.Level >= 1 && alliance.Level < 10)
+                if (actualAlly.Level >= 1 && actualAlly.Level < 10)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[12];
                 }
-                if (alliance.Level >= 10 && alliance.Level < 20)
+                if (actualAlly.Level >= 10 && actualAlly.Level < 20)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[13];
                 }
-                if (alliance.Level >= 20 && alliance.Level < 30)
+                if (actualAlly.Level >= 20 && actualAlly.Level < 30)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[14];
                 }
-                if (alliance.Level >= 30 && alliance.Level < 40)
+                if (actualAlly.Level >= 30 && actualAlly.Level < 40)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[15];
                 }
-                if (alliance.Level >= 40 && alliance.Level < 50)
+                if (actualAlly.Level >= 40 && actualAlly.Level < 50)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[16];
                 }
@@ -1362,23 +1362,23 @@ public class MenuAlliesManager : MonoBehaviour
 
             case 5:
 
-                if (alliance.Level >= 1 && alliance.Level < 10)
+                if (actualAlly.Level >= 1 && actualAlly.Level < 10)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[16];
                 }
-                if (alliance.Level >= 10 && alliance.Level < 20)
+                if (actualAlly.Level >= 10 && actualAlly.Level < 20)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[17];
                 }
-                if (alliance.Level >= 20 && alliance.Level < 30)
+                if (actualAlly.Level >= 20 && actualAlly.Level < 30)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[18];
                 }
-                if (alliance.Level >= 30 && alliance.Level < 40)
+                if (actualAlly.Level >= 30 && actualAlly.Level < 40)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[19];
                 }
-                if (alliance.Level >= 40 && alliance.Level < 50)
+                if (actualAlly.Level >= 40 && actualAlly.Level < 50)
                 {
                     this.expRequiredTemp = this.experienceRequiredforLvlUp[20];
                 }
