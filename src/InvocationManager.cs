@@ -98,8 +98,7 @@ public class InvocationManager : MonoBehaviour {
                         // The remaining ~67% is split evenly into three pools, so the small pool
                         // 25..28 gives each of its ids twice the chance of an id from 1..8 or
                         // 17..24.
-                        int tempRan = Random.Range(0,3);
-                        switch(tempRan){
+                        switch(Random.Range(0,3)){
                             case 0:
                                 idInvocation = Random.Range(1, 9);
                             break;
@@ -134,8 +133,7 @@ public class InvocationManager : MonoBehaviour {
                     // they differ only in their top bands.
                     if(typeOfInvocation > 30 && typeOfInvocation <= 100 )
                     {
-                        int tempRan = Random.Range(0,3);
-                        switch(tempRan){
+                        switch(Random.Range(0,3)){
                             case 0:
                                 idInvocation = Random.Range(1, 9);
                             break;
@@ -340,28 +338,28 @@ public class InvocationManager : MonoBehaviour {
     /// </summary>
     private void GetOrbs(int idAlly, int idSlot)
     {
-        int temp =5;
+        int orbs =5;
         Ally ally = InitManager.allyRoster.Where(p => p.Id == idAlly).FirstOrDefault();
         switch(ally.Class)
         {
             case "STR":
-                DataBase.currency[ally.Tier + 1] += temp;
+                DataBase.currency[ally.Tier + 1] += orbs;
                 orbImages[idSlot].sprite = orbSprites[ally.Tier];
             break;
             case "DEX":                
-                DataBase.currency[ally.Tier + 6] += temp;
+                DataBase.currency[ally.Tier + 6] += orbs;
                 orbImages[idSlot].sprite = orbSprites[ally.Tier + 5];
             break;
             case "RNG":
-                DataBase.currency[ally.Tier + 11] += temp;
+                DataBase.currency[ally.Tier + 11] += orbs;
                 orbImages[idSlot].sprite = orbSprites[ally.Tier + 10];
             break;
             case "WIS":                
-                DataBase.currency[ally.Tier + 16] += temp;
+                DataBase.currency[ally.Tier + 16] += orbs;
                 orbImages[idSlot].sprite = orbSprites[ally.Tier + 15];
             break;
         }
-         orbTexts[idSlot].text = temp.ToString();
+         orbTexts[idSlot].text = orbs.ToString();
     }
 
     /// <summary>
