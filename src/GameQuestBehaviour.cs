@@ -117,7 +117,7 @@ public class GameQuestBehaviour : MonoBehaviour {
     /// are in the fight.
     /// </summary>
     public void ContinueQuest (int num) {
-        bool value = false;
+        bool counted = false;
 
         switch (num) {
             case 1:
@@ -126,9 +126,9 @@ public class GameQuestBehaviour : MonoBehaviour {
                         if (EnemyManager.enemies[i].Id == 1 || EnemyManager.enemies[i].Id == 2 || EnemyManager.enemies[i].Id == 3) {
                             // The flag stops two matching enemies in the same fight from adding
                             // two points.
-                            if (!value) {
+                            if (!counted) {
                                 DataBase.questInt[num] += 1;
-                                value = true;
+                                counted = true;
                             }
                         }
                     }
@@ -137,9 +137,9 @@ public class GameQuestBehaviour : MonoBehaviour {
             case 2:
                 for (int i = 0; i < EnemyManager.enemies.Length; i++) {
                     if (EnemyManager.enemies[i] != null && (EnemyManager.enemies[i].Id >= 4 && EnemyManager.enemies[i].Id <= 11)) {
-                        if (!value) {
+                        if (!counted) {
                             DataBase.questInt[num] += 1;
-                            value = true;
+                            counted = true;
                         }
                     }
                 }
@@ -151,9 +151,9 @@ public class GameQuestBehaviour : MonoBehaviour {
                 for (int i = 0; i < InitManager.allies.Length; i++) {
                     if (InitManager.allies[i] != null) {
                         if (InitManager.allies[i].Id == 2 || InitManager.allies[i].Id == 3 || InitManager.allies[i].Id == 18 || InitManager.allies[i].Id == 19 || InitManager.allies[i].Id == 16 || InitManager.allies[i].Id == 29) {
-                            if (!value) {
+                            if (!counted) {
                                 DataBase.questInt[num] += 1;
-                                value = true;
+                                counted = true;
                             }
                         }
                     }
@@ -163,9 +163,9 @@ public class GameQuestBehaviour : MonoBehaviour {
                 for (int i = 0; i < InitManager.allies.Length; i++) {
                     if (InitManager.allies[i] != null) {
                         if (InitManager.allies[i].Id == 4 || InitManager.allies[i].Id == 6 || InitManager.allies[i].Id == 17 || InitManager.allies[i].Id == 20 || InitManager.allies[i].Id == 22 || InitManager.allies[i].Id == 11 || InitManager.allies[i].Id == 15) {
-                            if (!value) {
+                            if (!counted) {
                                 DataBase.questInt[num] += 1;
-                                value = true;
+                                counted = true;
                             }
                         }
                     }
