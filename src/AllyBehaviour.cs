@@ -171,15 +171,16 @@ public partial class AllyBehaviour : MonoBehaviour
     }
 
     /// <summary>
-    /// target picks the AudioSource and audio picks the clip, so both must be valid indexes into
-    /// charAS and itemSFX. When SFX is muted, the source keeps its previous clip and nothing plays.
+    /// casterSlot picks the AudioSource and audio picks the clip, so both must be valid indexes
+    /// into charAS and itemSFX. When SFX is muted, the source keeps its previous clip and nothing
+    /// plays.
     /// </summary>
-    private void ControlItemsSfx(int target, int audio)
+    private void ControlItemsSfx(int casterSlot, int audio)
     {
         if (!DataBase.muteSFX)
         {
-            charAS[target].clip = itemSFX[audio];
-            charAS[target].Play();
+            charAS[casterSlot].clip = itemSFX[audio];
+            charAS[casterSlot].Play();
         }
     }
 
@@ -188,20 +189,20 @@ public partial class AllyBehaviour : MonoBehaviour
     /// arrays is chosen. The two arrays need not line up. Muting skips both paths without touching
     /// the clip.
     /// </summary>
-    private void ControlSpellSfx(int target, int audio, bool repetido)
+    private void ControlSpellSfx(int casterSlot, int audio, bool repetido)
     {
         if (!repetido)
         {
             if (!DataBase.muteSFX)
             {
-                charAS[target].clip = spellSFX[audio];
-                charAS[target].Play();
+                charAS[casterSlot].clip = spellSFX[audio];
+                charAS[casterSlot].Play();
             }
         }
         else if (!DataBase.muteSFX)
         {
-            charAS[target].clip = spellSFXRepetidos[audio];
-            charAS[target].Play();
+            charAS[casterSlot].clip = spellSFXRepetidos[audio];
+            charAS[casterSlot].Play();
         }
     }
 
