@@ -454,7 +454,7 @@ public partial class AllyBehaviour : MonoBehaviour
                     charBtns[3].onClick.AddListener(() => Spell2());
                 }
             }
-            scriptGuiBehaviour.UpdateSpellInfo(23);
+            scriptGuiBehaviour.UpdateSpellInfo((int)SpellsList.cura);
             // The flag is set so the button press reaches the resolving branch.
             spellActivated = true;
         }

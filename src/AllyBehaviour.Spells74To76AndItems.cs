@@ -320,8 +320,8 @@ public partial class AllyBehaviour : MonoBehaviour
             // the damage roll and this check.
             if (scriptActionBehaviour.hit == true)
             {
-                // This overwrites the caster effect set at line 269 with a different animation, on
-                // the same animator.
+                // This overwrites the caster effect set in the hit branch above with a different
+                // animation, on the same animator.
                 effectAnimators[TurnBehaviour.activeTurn].gameObject.SetActive(true);
                 effectAnimators[TurnBehaviour.activeTurn].runtimeAnimatorController = effectAnimations[7];
 
