@@ -39,7 +39,7 @@ public partial class MenuKepperManager : MonoBehaviour
                 allySelected = null;
             }
 
-            bool isFinished = true;
+            bool searching = true;
             int iSlotAllies = 0;
             if (allySelected != null)
             {
@@ -50,7 +50,7 @@ public partial class MenuKepperManager : MonoBehaviour
                     // Walks from slot 0 to the first slot still showing transparente. The second
                     // test stops the walk once it reaches index 31 with that slot filled, so the
                     // grid is taken to hold 32 slots.
-                    while (isFinished)
+                    while (searching)
                     {
                         if (slotsInvtAllies[iSlotAllies].sprite == transparente)
                         {
@@ -61,11 +61,11 @@ public partial class MenuKepperManager : MonoBehaviour
                             slotsInvtAllies[iSlotAllies].sprite = imgAllies[DataBase.allySlotId[i]];
                             allySlotIdTemp[iSlotAllies] = DataBase.allySlotId[i];
 
-                            isFinished = false;
+                            searching = false;
                         }
                         if (slotsInvtAllies[iSlotAllies].sprite != transparente && iSlotAllies >= 31)
                         {
-                            isFinished = false;
+                            searching = false;
                         }
                         iSlotAllies++;
                     }
@@ -107,7 +107,7 @@ public partial class MenuKepperManager : MonoBehaviour
             }
 
 
-            bool isFinished = true;
+            bool searching = true;
             int iSlotAllies = 0;
             if (allySelected != null)
             {
@@ -115,7 +115,7 @@ public partial class MenuKepperManager : MonoBehaviour
                 {
 
 
-                    while (isFinished)
+                    while (searching)
                     {
                         if (slotsInvtAllies[iSlotAllies].sprite == transparente)
                         {
@@ -124,11 +124,11 @@ public partial class MenuKepperManager : MonoBehaviour
                             slotsInvtAllies[iSlotAllies].sprite = imgAllies[DataBase.allySlotId[i]];
                             allySlotIdTemp[iSlotAllies] = DataBase.allySlotId[i];
 
-                            isFinished = false;
+                            searching = false;
                         }
                         if (slotsInvtAllies[iSlotAllies].sprite != transparente && iSlotAllies >= 31)
                         {
-                            isFinished = false;
+                            searching = false;
                         }
                         iSlotAllies++;
                     }
@@ -146,7 +146,7 @@ public partial class MenuKepperManager : MonoBehaviour
             }
 
 
-            bool isFinished = true;
+            bool searching = true;
             int iSlotAllies = 0;
             if (allySelected != null)
             {
@@ -154,7 +154,7 @@ public partial class MenuKepperManager : MonoBehaviour
                 {
 
 
-                    while (isFinished)
+                    while (searching)
                     {
                         if (slotsInvtAllies[iSlotAllies].sprite == transparente)
                         {
@@ -163,11 +163,11 @@ public partial class MenuKepperManager : MonoBehaviour
                             slotsInvtAllies[iSlotAllies].sprite = imgAllies[DataBase.allySlotId[i]];
                             allySlotIdTemp[iSlotAllies] = DataBase.allySlotId[i];
 
-                            isFinished = false;
+                            searching = false;
                         }
                         if (slotsInvtAllies[iSlotAllies].sprite != transparente && iSlotAllies >= 31)
                         {
-                            isFinished = false;
+                            searching = false;
                         }
                         iSlotAllies++;
                     }
@@ -186,7 +186,7 @@ public partial class MenuKepperManager : MonoBehaviour
             }
 
 
-            bool isFinished = true;
+            bool searching = true;
             int iSlotAllies = 0;
             if (allySelected != null)
             {
@@ -194,7 +194,7 @@ public partial class MenuKepperManager : MonoBehaviour
                 {
 
 
-                    while (isFinished)
+                    while (searching)
                     {
                         if (slotsInvtAllies[iSlotAllies].sprite == transparente)
                         {
@@ -203,11 +203,11 @@ public partial class MenuKepperManager : MonoBehaviour
                             slotsInvtAllies[iSlotAllies].sprite = imgAllies[DataBase.allySlotId[i]];
                             allySlotIdTemp[iSlotAllies] = DataBase.allySlotId[i];
 
-                            isFinished = false;
+                            searching = false;
                         }
                         if (slotsInvtAllies[iSlotAllies].sprite != transparente && iSlotAllies >= 31)
                         {
-                            isFinished = false;
+                            searching = false;
                         }
                         iSlotAllies++;
                     }
@@ -225,7 +225,7 @@ public partial class MenuKepperManager : MonoBehaviour
             }
 
 
-            bool isFinished = true;
+            bool searching = true;
             int iSlotAllies = 0;
             if (allySelected != null)
             {
@@ -233,7 +233,7 @@ public partial class MenuKepperManager : MonoBehaviour
                 {
 
 
-                    while (isFinished)
+                    while (searching)
                     {
                         if (slotsInvtAllies[iSlotAllies].sprite == transparente)
                         {
@@ -242,11 +242,11 @@ public partial class MenuKepperManager : MonoBehaviour
                             slotsInvtAllies[iSlotAllies].sprite = imgAllies[DataBase.allySlotId[i]];
                             allySlotIdTemp[iSlotAllies] = DataBase.allySlotId[i];
 
-                            isFinished = false;
+                            searching = false;
                         }
                         if (slotsInvtAllies[iSlotAllies].sprite != transparente && iSlotAllies >= 31)
                         {
-                            isFinished = false;
+                            searching = false;
                         }
                         iSlotAllies++;
                     }
@@ -264,7 +264,7 @@ public partial class MenuKepperManager : MonoBehaviour
             }
 
 
-            bool isFinished = true;
+            bool searching = true;
             int iSlotAllies = 0;
             if (allySelected != null)
             {
@@ -272,7 +272,7 @@ public partial class MenuKepperManager : MonoBehaviour
                 {
 
 
-                    while (isFinished)
+                    while (searching)
                     {
                         if (slotsInvtAllies[iSlotAllies].sprite == transparente)
                         {
@@ -281,11 +281,11 @@ public partial class MenuKepperManager : MonoBehaviour
                             slotsInvtAllies[iSlotAllies].sprite = imgAllies[DataBase.allySlotId[i]];
                             allySlotIdTemp[iSlotAllies] = DataBase.allySlotId[i];
 
-                            isFinished = false;
+                            searching = false;
                         }
                         if (slotsInvtAllies[iSlotAllies].sprite != transparente && iSlotAllies >= 31)
                         {
-                            isFinished = false;
+                            searching = false;
                         }
                         iSlotAllies++;
                     }

@@ -17,11 +17,12 @@ public partial class MenuKepperManager : MonoBehaviour
             sfxKeeper.clip = audioClipKeeper[2];
             sfxKeeper.Play();
         }
-        // Quest 8 only counts trainings whose pending gold is exactly 4000. This check has to run
-        // before goldTraining is zeroed below, or it would never match.
+        // Quest 8 only counts trainings whose pending gold is a full set's price,
+        // priceGoldTraining[1]. This check has to run before goldTraining is zeroed below, or it
+        // would never match.
         if (DataBase.questCompleted[8] == 1)
         {
-            if (goldTraining == 4000)
+            if (goldTraining == priceGoldTraining[1])
             {
                 DataBase.questInt[8] += 1;
                 
@@ -287,10 +288,10 @@ public partial class MenuKepperManager : MonoBehaviour
         // The lobby currency display is refreshed because gold and item counts changed above.
         menuInventario.ActuTextCurrencyLobby();
         runesImg.sprite = runesSprite[0];
-        for (int rc = 0; rc < textSlotTraining.Length; rc++)
+        for (int i = 0; i < textSlotTraining.Length; i++)
         {
-            textSlotTraining[rc].text = string.Empty;
-            textExpSlotTraining[rc].text = string.Empty;
+            textSlotTraining[i].text = string.Empty;
+            textExpSlotTraining[i].text = string.Empty;
         }
         goldTrainingText.text = string.Empty;
         acceptTraning.SetActive(false);
