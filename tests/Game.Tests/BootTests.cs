@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class BootTests : Play
@@ -9,9 +8,9 @@ public class BootTests : Play
     public void NewPlayerLoadsToLobbyAndASavedStateComesBackOnTheNextBoot()
     {
         Scenes.NewRun(1);
-        var bar = Find<InicioManager>();
+        var boot = Find<InicioManager>();
         Engine.Run(1f, Player.frame);
-        Assert.Equal(0f, ((Image)typeof(InicioManager).GetField("barImage").GetValue(bar)).fillAmount, 3);
+        Assert.Equal(0f, boot.barImage.fillAmount, 3);
         Assert.Contains("scene: Lobby", Do("wait 5"));
         Assert.True(DataBase.lastAPICallIsOk);
 

@@ -65,16 +65,16 @@ public abstract class FightPlay : Play
     /// the result screen come up.</summary>
     protected void Fight(System.Action each = null, System.Func<int, int> spellOf = null, System.Func<int, int> targetOf = null)
     {
-        var allies = Find<AllyBehaviour>();
+        var allyBehaviour = Find<AllyBehaviour>();
         for (int n = 0; n < 400 && EnemyManager.enemies.Any(e => e != null) && InitManager.allies.Any(a => a != null); n++)
         {
             if (!TurnBehaviour.enemyTurn && !AllyBehaviour.spellActivated && TurnBehaviour.activeTurn >= 0 && InitManager.allies[TurnBehaviour.activeTurn] != null
                 && !ActionBehaviour.stuned[TurnBehaviour.activeTurn])
             {
                 Do("AllyBehaviour.Spell" + (spellOf?.Invoke(InitManager.allies[TurnBehaviour.activeTurn].Id) ?? 1));
-                int k = Enumerable.Range(0, 8).FirstOrDefault(i => allies.atkIndicators[i].activeSelf);
-                if (!allies.atkIndicators[k].activeSelf) Do("AllyBehaviour.CancelSpell", "AllyBehaviour.Spell1");
-                k = Enumerable.Range(0, 8).FirstOrDefault(i => allies.atkIndicators[i].activeSelf);
+                int k = Enumerable.Range(0, 8).FirstOrDefault(i => allyBehaviour.atkIndicators[i].activeSelf);
+                if (!allyBehaviour.atkIndicators[k].activeSelf) Do("AllyBehaviour.CancelSpell", "AllyBehaviour.Spell1");
+                k = Enumerable.Range(0, 8).FirstOrDefault(i => allyBehaviour.atkIndicators[i].activeSelf);
                 Do("click AllyBehaviour.charBtns " + (targetOf?.Invoke(InitManager.allies[TurnBehaviour.activeTurn].Id) is int t && t >= 0 ? t : k));
             }
             Do("wait 0.5");

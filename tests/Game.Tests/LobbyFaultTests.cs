@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Faults mended in the lobby, one test each.
+// Lobby rules at their edges, one test each.
 public class LobbyFaultTests : Play
 {
     [Fact]
