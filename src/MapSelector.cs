@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 public class MapSelector : MonoBehaviour
 {
-    private AudioSource bmgMap;
+    private AudioSource bgmMap;
     public GameObject runaway;
     public GameObject inventory;
     public Image[] goldItemsImages;
@@ -55,9 +55,9 @@ public class MapSelector : MonoBehaviour
 
         // The AudioSource is fetched even when muted, so toggling BGM later has a reference to
         // use.
-        bmgMap = GetComponent<AudioSource>();
+        bgmMap = GetComponent<AudioSource>();
         if(!DataBase.muteBGM)
-            bmgMap.Play();
+            bgmMap.Play();
     }
 
     void Update()
