@@ -31,15 +31,16 @@ public partial class MenuKepperManager : MonoBehaviour
         // unchanged, no notice is shown either.
         switch (selectedAlly.Tier)
         {
-            // Tier 1 bands cost 237, 257, 277, 297 and 317 (indices 0 to 4). Going from level 1 to
-            // 50 takes 9*237 + 10*(257+277+297+317) = 2133 + 11480 = 13613 experience.
+            // Tier 1 bands cost 1000, 1250, 1500, 1750 and 2000 (indices 0 to 4 of the table Start
+            // fills). Going from level 1 to 50 takes 9*1000 + 10*(1250+1500+1750+2000) = 9000 +
+            // 65000 = 74000 experience.
             case 1:
 
                 {
                     //Lvl 0-10
                     if (selectedAlly.Level >= 1 && selectedAlly.Level < 10)
                     {
-                        // Levels 1 to 9 each cost entry 0 (237). A member at level 0 or below
+                        // Levels 1 to 9 each cost entry 0 (1000). A member at level 0 or below
                         // matches no band, because the first band starts at 1. It gains nothing,
                         // whatever its experience.
                         bool lvlBlock = false;
@@ -54,7 +55,7 @@ public partial class MenuKepperManager : MonoBehaviour
                                 // Reaching the band ceiling only sets the flag and ends this loop.
                                 // The next band's block, tested afterwards, carries on from there
                                 // at its own cost. Without the flag this loop would keep charging
-                                // 237 per level past 10.
+                                // 1000 per level past 10.
                                 if (selectedAlly.Level >= 10)
                                 {
                                     lvlBlock = true;
@@ -79,13 +80,13 @@ public partial class MenuKepperManager : MonoBehaviour
                         // This is a separate if, not an else-if, so experience left over after
                         // reaching 10 keeps flowing into this band in the same call. The bands
                         // must stay in ascending order for that cascade to work. Example for tier
-                        // 1 at level 8 with 1000 experience: band one spends 237 twice (level 10,
-                        // 526 left), then this band spends 257 twice (level 12, 12 left), and the
-                        // 12 stays stored.
+                        // 1 at level 8 with 4600 experience: band one spends 1000 twice (level
+                        // 10, 2600 left), then this band spends 1250 twice (level 12, 100 left),
+                        // and the 100 stays stored.
                         bool lvlBlock = false;
 
-                        // From here on, a tier 1 member pays 257 per level. A member that entered
-                        // this call at level 15 with 300 experience gains one level and keeps 43.
+                        // From here on, a tier 1 member pays 1250 per level. A member that entered
+                        // this call at level 15 with 1500 experience gains one level and keeps 250.
                         if (selectedAlly.Experience >= experienceRequiredforLvlUp[1])
                         {
                             while (selectedAlly.Experience >= experienceRequiredforLvlUp[1] && !lvlBlock)
@@ -107,7 +108,7 @@ public partial class MenuKepperManager : MonoBehaviour
                     //Lvl 20-30
                     if (selectedAlly.Level >= 20 && selectedAlly.Level < 30)
                     {
-                        // Levels 20-29 cost entry 2 (277) each for tier 1. The block is reached in
+                        // Levels 20-29 cost entry 2 (1500) each for tier 1. The block is reached in
                         // the same call whenever the band before it ended exactly at 20.
                         bool lvlBlock = false;
 
@@ -132,7 +133,7 @@ public partial class MenuKepperManager : MonoBehaviour
                     //Lvl 30-40
                     if (selectedAlly.Level >= 30 && selectedAlly.Level < 40)
                     {
-                        // Levels 30-39 cost entry 3 (297) each for tier 1. As in every band, a
+                        // Levels 30-39 cost entry 3 (1750) each for tier 1. As in every band, a
                         // member already past 39 skips this block because of the range test.
                         bool lvlBlock = false;
 
@@ -394,8 +395,9 @@ public partial class MenuKepperManager : MonoBehaviour
 
                 }
                 break;
-            // Tier 2 bands cost 317, 337, 357, 377 and 397 (indices 4 to 8). Going from level 1 to
-            // 50 takes 9*317 + 10*(337+357+377+397) = 2853 + 14680 = 17533 experience.
+            // Tier 2 bands cost 2000, 2250, 2500, 2750 and 3000 (indices 4 to 8). Going from level
+            // 1 to 50 takes 9*2000 + 10*(2250+2500+2750+3000) = 18000 + 105000 = 123000
+            // experience.
             case 2:
                 {
                     //Lvl 0-10
@@ -403,7 +405,7 @@ public partial class MenuKepperManager : MonoBehaviour
                     {
                         bool lvlBlock = false;
 
-                        // Tier 2 starts at entry 4, the same 317 that tier 1 charges for levels
+                        // Tier 2 starts at entry 4, the same 2000 that tier 1 charges for levels
                         // 40-49.
                         if (selectedAlly.Experience >= experienceRequiredforLvlUp[4])
                         {
@@ -707,8 +709,9 @@ public partial class MenuKepperManager : MonoBehaviour
 
                 }
                 break;
-            // Tier 3 bands cost 397, 427, 457, 487 and 527 (indices 8 to 12). Going from level 1
-            // to 50 takes 9*397 + 10*(427+457+487+527) = 3573 + 18980 = 22553 experience.
+            // Tier 3 bands cost 3000, 3250, 3500, 3750 and 4000 (indices 8 to 12). Going from
+            // level 1 to 50 takes 9*3000 + 10*(3250+3500+3750+4000) = 27000 + 145000 = 172000
+            // experience.
             case 3:
                 {
                     //Lvl 0-10
@@ -716,7 +719,7 @@ public partial class MenuKepperManager : MonoBehaviour
                     {
                         bool lvlBlock = false;
 
-                        // Tier 3 starts at entry 8, the same 397 that tier 2 charges for levels
+                        // Tier 3 starts at entry 8, the same 3000 that tier 2 charges for levels
                         // 40-49.
                         if (selectedAlly.Experience >= experienceRequiredforLvlUp[8])
                         {
@@ -1019,8 +1022,9 @@ public partial class MenuKepperManager : MonoBehaviour
 
                 }
                 break;
-            // Tier 4 bands cost 527, 567, 617, 677 and 737 (indices 12 to 16). Going from level 1
-            // to 50 takes 9*527 + 10*(567+617+677+737) = 4743 + 25980 = 30723 experience.
+            // Tier 4 bands cost 4000, 4250, 4500, 4750 and 5000 (indices 12 to 16). Going from
+            // level 1 to 50 takes 9*4000 + 10*(4250+4500+4750+5000) = 36000 + 185000 = 221000
+            // experience.
             case 4:
                 {
                     //Lvl 0-10
@@ -1028,7 +1032,7 @@ public partial class MenuKepperManager : MonoBehaviour
                     {
                         bool lvlBlock = false;
 
-                        // Tier 4 starts at entry 12, the same 527 that tier 3 charges for levels
+                        // Tier 4 starts at entry 12, the same 4000 that tier 3 charges for levels
                         // 40-49.
                         if (selectedAlly.Experience >= experienceRequiredforLvlUp[12])
                         {
@@ -1332,8 +1336,9 @@ public partial class MenuKepperManager : MonoBehaviour
                 }
                 break;
 
-            // Tier 5 bands cost 737, 797, 857, 927 and 997 (indices 16 to 20). Going from level 1
-            // to 50 takes 9*737 + 10*(797+857+927+997) = 6633 + 35780 = 42413 experience.
+            // Tier 5 bands cost 5000, 5250, 5500, 5750 and 6000 (indices 16 to 20). Going from
+            // level 1 to 50 takes 9*5000 + 10*(5250+5500+5750+6000) = 45000 + 225000 = 270000
+            // experience.
             case 5:
 
                 {
@@ -1342,7 +1347,7 @@ public partial class MenuKepperManager : MonoBehaviour
                     {
                         bool lvlBlock = false;
 
-                        // Tier 5 starts at entry 16, the same 737 that tier 4 charges for levels
+                        // Tier 5 starts at entry 16, the same 5000 that tier 4 charges for levels
                         // 40-49.
                         if (selectedAlly.Experience >= experienceRequiredforLvlUp[16])
                         {
