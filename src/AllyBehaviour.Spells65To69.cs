@@ -947,7 +947,14 @@ public partial class AllyBehaviour : MonoBehaviour
             // Waiting 1.2 seconds lets the cast and healing effects play before they are cleared.
             yield return new WaitForSeconds(1.2f);
 
-            ManageTexts(-1, target);
+            // Every healed ally's text is cleared, not only the chosen one's.
+            for (int i = 0; i < 4; i++)
+            {
+                if (InitManager.allies[i] != null)
+                {
+                    ManageTexts(-1, i);
+                }
+            }
 
             // The caster's cast animation and its spell animator are reset together.
             alliesAnimators[TurnBehaviour.activeTurn].SetBool("spell", false);
