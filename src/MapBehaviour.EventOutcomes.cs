@@ -265,9 +265,8 @@ public partial class MapBehaviour : MonoBehaviour
                 break;
 
             case 7:
-                // With zero or negative gold this case does nothing at all, so the previous
-                // buttons and texts stay in place. The listeners were already removed at the top
-                // of the method, though.
+                // With zero or negative gold the dimmed option gives nothing: the texts and buttons
+                // stay in place, and the listeners removed at the top of the method are put back.
                 if (TurnBehaviour.obtainedGold > 0) {
 
                     switch (Application.systemLanguage)
@@ -292,6 +291,12 @@ public partial class MapBehaviour : MonoBehaviour
                     // Gold is set to zero rather than reduced, so any positive balance is lost in
                     // full.
                     TurnBehaviour.obtainedGold = 0;
+                }
+                else
+                {
+                    eventOptionsBtnFunction[0].onClick.AddListener(() => AfterEvent(6));
+                    eventOptionsBtnFunction[1].onClick.AddListener(() => AfterEvent(7));
+                    eventOptionsBtnFunction[2].onClick.AddListener(() => AfterEvent(8));
                 }
                 break;
 
@@ -330,8 +335,8 @@ public partial class MapBehaviour : MonoBehaviour
                 break;
 
             case 9:
-                // The payment needs 200 gold or more. With less nothing happens: no text, no
-                // listener and no button change, so the event panel stays as it was.
+                // The payment needs 200 gold or more. With less the texts and buttons stay as they
+                // were, and the listeners removed at the top of the method are put back.
                 if (TurnBehaviour.obtainedGold >= 200)
                 {
                     for (int i = 0; i < InitManager.allies.Length; ++i)
@@ -377,6 +382,12 @@ public partial class MapBehaviour : MonoBehaviour
                     // Gold is deducted only after the party is healed and the text is set. Because
                     // of the >= 200 check above, the balance stays at 0 or more.
                     TurnBehaviour.obtainedGold -= 200;
+                }
+                else
+                {
+                    eventOptionsBtnFunction[0].onClick.AddListener(() => AfterEvent(9));
+                    eventOptionsBtnFunction[1].onClick.AddListener(() => AfterEvent(10));
+                    eventOptionsBtnFunction[2].onClick.AddListener(() => AfterEvent(11));
                 }
                 break;
 

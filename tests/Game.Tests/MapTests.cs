@@ -84,6 +84,18 @@ public class MapTests : Play
     }
 
     [Theory]
+    [InlineData(2, 1)]    // Ambush: no gold to give
+    [InlineData(15, 0)]   // Unknown Mage: under 200 gold
+    public void ACoveredEventOptionLeavesTheOthersWorking(int seed, int covered)
+    {
+        Boot();
+        ToMap(1);   // LevelS04: event 1
+        Do("seed " + seed, "click MapBehaviour.boxes 1", "click MapBehaviour.eventOptionsBtnFunction " + covered);
+        Do("click MapBehaviour.eventOptionsBtnFunction 2", "click MapBehaviour.eventOptionsBtnFunction 2");
+        Assert.False(Find<MapBehaviour>().eventBG.activeSelf);
+    }
+
+    [Theory]
     [InlineData("Normal", 57, 0, 5)]      // "Fácil": 1..5 damage
     [InlineData("Hard", 57, 0, 7)]        // "Normal": 3..7
     [InlineData("Nightmare", 2, 0, 10)]   // "Difícil": 5..10
